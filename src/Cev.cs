@@ -1,0 +1,27 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Cev : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	/// <summary>
+	/// Empty: calls to this method do nothing.
+	/// </summary>
+	public virtual void PrikaziMetek()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+}

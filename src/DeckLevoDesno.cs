@@ -1,0 +1,51 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class DeckLevoDesno : MonoBehaviour
+{
+	private GameObject kDeckLevo;
+
+	public GameObject kStikalo;
+
+	private Stikalo kStikaloSkripta;
+
+	private bool nehajPreverjat;
+
+	public virtual void Start()
+	{
+		kStikaloSkripta = (Stikalo)kStikalo.GetComponent("Stikalo");
+		kDeckLevo = GameObject.Find("DeckLevo");
+	}
+
+	public virtual void Update()
+	{
+		DeckLevoDesno deckLevoDesno = this;
+		deckLevoDesno.PreverjajStanjeStikala();
+	}
+
+	/// <summary>
+	/// This is one-shot. The first frame the switch is on plays both deck animations, and the check
+	/// never runs again, even if the switch turns off.
+	/// </summary>
+	private void PreverjajStanjeStikala()
+	{
+		bool x = true;
+		if (nehajPreverjat)
+		{
+			return;
+		}
+		if (kStikaloSkripta.stanjeStikala == x)
+		{
+			nehajPreverjat = true;
+			kDeckLevo.animation.Play();
+			animation.Play();
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

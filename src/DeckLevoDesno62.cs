@@ -1,0 +1,63 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class DeckLevoDesno62 : MonoBehaviour
+{
+	private GameObject kDeckLevo;
+
+	public GameObject kStikalo;
+
+	private Stikalo kStikaloSkripta;
+
+	private bool nehajPreverjat;
+
+	private bool odprto;
+
+	public virtual void Start()
+	{
+		kStikaloSkripta = (Stikalo)kStikalo.GetComponent("Stikalo");
+	}
+
+	public virtual void Update()
+	{
+		DeckLevoDesno62 deckLevoDesno = this;
+		deckLevoDesno.PreverjajStanjeStikala();
+	}
+
+	/// <summary>
+	/// odprto changes only through nastaviOdprto and nastaviZaprto. Until one of them is called,
+	/// the matching clip is requested again every frame.
+	/// </summary>
+	private void PreverjajStanjeStikala()
+	{
+		bool x = true;
+		if (kStikaloSkripta.stanjeStikala == x)
+		{
+			if (!odprto)
+			{
+				animation.Play("bat62");
+			}
+		}
+		else if (odprto == x)
+		{
+			animation.Play("bat62nazaj");
+		}
+	}
+
+	public virtual void nastaviOdprto()
+	{
+		odprto = true;
+	}
+
+	public virtual void nastaviZaprto()
+	{
+		odprto = false;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

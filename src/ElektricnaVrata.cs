@@ -1,0 +1,50 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ElektricnaVrata : MonoBehaviour
+{
+	private LineRenderer kZunaj;
+
+	private LineRenderer kNoter;
+
+	public virtual void Start()
+	{
+		kZunaj = (LineRenderer)transform.FindChild("OddajnikE").FindChild("Zunaj").GetComponent(typeof(LineRenderer));
+		kNoter = (LineRenderer)transform.FindChild("OddajnikE").FindChild("Noter").GetComponent(typeof(LineRenderer));
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+	}
+
+	public virtual void OnTriggerExit(Collider other)
+	{
+	}
+
+	/// <summary>
+	/// ElektrikaSmrt kills only while Zunaj's renderer is enabled, so this also makes the beam
+	/// harmless.
+	/// </summary>
+	public virtual void IzklopiElektriko()
+	{
+		kZunaj.enabled = false;
+		kNoter.enabled = false;
+	}
+
+	public virtual void VklopiElektriko()
+	{
+		((LineRenderer)kZunaj.GetComponent(typeof(LineRenderer))).enabled = true;
+		((LineRenderer)kNoter.GetComponent(typeof(LineRenderer))).enabled = true;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Facebook : MonoBehaviour
+{
+	private AudioKontroler kAudio;
+
+	private bool upDown;
+
+	private ParticleEmitter kSnezinke;
+
+	public virtual void Start()
+	{
+		kAudio = (AudioKontroler)GameObject.Find("AudioKontroler").GetComponent("AudioKontroler");
+		kSnezinke = (ParticleEmitter)GameObject.Find("Snezinke").GetComponent(typeof(ParticleEmitter));
+	}
+
+	/// <summary>
+	/// The action waits for release: a touch that begins over this collider dims the button and
+	/// sets upDown. The page opens on the first frame with no touches.
+	/// </summary>
+	public virtual void Update()
+	{
+		bool x = true;
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		RaycastHit hit;
+		if (Input.touchCount > 0)
+		{
+			if (Input.GetTouch(0).phase == TouchPhase.Began)
+			{
+				if (collider.Raycast(ray, out hit, 100f))
+				{
+					upDown = true;
+					kAudio.Predvajaj(kAudio.GUMB);
+					float alpha = 0.8f;
+					Color col = renderer.material.color;
+					col.a = alpha;
+					renderer.material.color = col;
+				}
+			}
+		}
+		// upDown is cleared before the page opens, so one press opens it only once.
+		if (Input.touchCount == 0)
+		{
+			if (upDown == x)
+			{
+				upDown = false;
+				float alpha2 = 1f;
+				Color col2 = renderer.material.color;
+				col2.a = alpha2;
+				renderer.material.color = col2;
+				Application.OpenURL("http://www.facebook.com/fenrerio?fref=ts");
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public class Sneg : MonoBehaviour
+{
+    public Sneg ()
+    {
+    }
+
+    public virtual void Start ()
+    {
+    }
+
+    public virtual void Update ()
+    {
+    }
+
+    /// <summary>
+    /// Empty body. Calling it has no effect.
+    /// </summary>
+    public virtual void Stanje1 ()
+    {
+    }
+
+    public virtual void Main ()
+    {
+    }
+}

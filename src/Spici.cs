@@ -1,0 +1,78 @@
+/// <summary>
+/// Spike trigger that kills the player on contact, with exceptions for pause, rotation and disabled
+/// death.
+/// </summary>
+[System.Serializable]
+public class Spici : UnityEngine.MonoBehaviour {
+    private GlobalneSpremenljivke kGlobalneSpremenljivke;
+    private AudioKontroler kAudio;
+    private UnityEngine.GameObject kGlava;
+    private UnityEngine.GameObject kNoge;
+    private UnityEngine.GameObject kIgralnaPovrsina;
+    private UnityEngine.GameObject kTema;
+    public Spici() {
+    }
+    public virtual void Start() {
+        this.kGlobalneSpremenljivke = ((GlobalneSpremenljivke)(UnityEngine.GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke")));
+        this.kAudio = ((AudioKontroler)(UnityEngine.GameObject.Find("AudioKontroler").GetComponent("AudioKontroler")));
+        this.kIgralnaPovrsina = UnityEngine.GameObject.Find("IgralnaPovrsina");
+        this.kGlava = UnityEngine.GameObject.Find("Glava");
+        this.kNoge = UnityEngine.GameObject.Find("Noge");
+        this.kTema = UnityEngine.GameObject.Find("Tema");
+    }
+    public virtual void Update() {
+    }
+    public virtual void OnTriggerStay(UnityEngine.Collider other) {
+        bool resnica = true;
+        // The legs are matched as "NogePodaljsek" here, unlike the door, which matches "Noge".
+        if ((((UnityEngine.Object)(other.gameObject)).name == "Glava" || ((UnityEngine.Object)(other.gameObject)).name == "NogePodaljsek") || ((UnityEngine.Object)(other.gameObject)).name == "GlavaOkvir") {
+            // Pause always blocks death. Rotation or dovoljenjeSmrti being false block it only for
+            // ordinary spikes. Objects named "SpicPremikanje" or "SpicastaKroglaCollider" kill
+            // even then.
+            if ((this.kGlobalneSpremenljivke.jePavza == resnica) || ((this.kGlobalneSpremenljivke.trenutnoSeVrti == resnica && ((UnityEngine.Object)(this.gameObject)).name != "SpicPremikanje") && (((UnityEngine.Object)(this.gameObject)).name != "SpicastaKroglaCollider")) || (!this.kGlobalneSpremenljivke.dovoljenjeSmrti && ((UnityEngine.Object)(this.gameObject)).name != "SpicPremikanje") && (((UnityEngine.Object)(this.gameObject)).name != "SpicastaKroglaCollider")) {
+                return ;
+            }
+            this.kAudio.Predvajaj(this.kAudio.SMRT);
+            this.kGlobalneSpremenljivke.mrtev = true;
+            // The fling direction follows stanje exactly as in the door death, and stanje is set
+            // to 5 only after the force block.
+            if (this.kGlobalneSpremenljivke.stanje == 1) {
+                this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 2) {
+                this.kNoge.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 3) {
+                this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 4) {
+                this.kNoge.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 1) {
+                this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 2) {
+                this.kGlava.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 3) {
+                this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+            }
+            if (this.kGlobalneSpremenljivke.stanje == 4) {
+                this.kGlava.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+            }
+            this.kNoge.renderer.enabled = false;
+            this.kGlobalneSpremenljivke.dovoljenjeRotacije = false;
+            this.kGlobalneSpremenljivke.stanje = 5;
+            this.kNoge.rigidbody.detectCollisions = false;
+            this.kGlava.rigidbody.detectCollisions = false;
+            this.kIgralnaPovrsina.animation.Play("smrt");
+            this.kGlava.animation.Play("glavaMrtev");
+            this.kTema.animation.Play("konec");
+            this.kNoge.collider.enabled = false;
+            this.kGlava.collider.enabled = false;
+            this.kGlobalneSpremenljivke.mrtev = true;
+        }
+    }
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,28 @@
+/// <summary>
+/// Plays the default animation whenever the switch is pressed and nothing is playing, so it keeps
+/// restarting while the switch is held.
+/// </summary>
+[System.Serializable]
+public class StikaloCheckerBat : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject kStikalo;
+    private Stikalo kStikaloSkripta;
+    private bool odprto;
+    public StikaloCheckerBat() {
+    }
+    public virtual void Start() {
+        this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
+    }
+    public virtual void Update() {
+        this.PreverjajStanjeStikala();
+    }
+    private void PreverjajStanjeStikala() {
+        bool resnica = true;
+        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+            if (this.animation.isPlaying == false) {
+                this.animation.Play();
+            }
+        }
+    }
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,30 @@
+/// <summary>
+/// One-way door that opens on the first press and never closes again.
+/// </summary>
+[System.Serializable]
+public class StikaloCheckerDuriEnkratne : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject kStikalo;
+    private Stikalo kStikaloSkripta;
+    private bool odprto;
+    private AudioKontroler kAudio;
+    public StikaloCheckerDuriEnkratne() {
+    }
+    public virtual void Start() {
+        this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
+        this.kAudio = ((AudioKontroler)(UnityEngine.GameObject.Find("AudioKontroler").GetComponent("AudioKontroler")));
+    }
+    public virtual void Update() {
+        this.PreverjajStanjeStikala();
+    }
+    private void PreverjajStanjeStikala() {
+        bool resnica = true;
+        // odprto is never reset, so the door opens once per scene load.
+        if ((this.kStikaloSkripta.stanjeStikala == resnica && this.odprto == false) && this.animation.isPlaying == false) {
+            this.animation.Play("odpriDuri");
+            this.odprto = true;
+            this.kAudio.Predvajaj(this.kAudio.VRATA_ON);
+        }
+    }
+    public virtual void Main() {
+    }
+}

@@ -1,0 +1,28 @@
+/// <summary>
+/// Same one-shot tower as StikaloCheckerStolp1. Later presses and releases have no effect.
+/// </summary>
+[System.Serializable]
+public class StikaloCheckerStolp2 : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject kStikalo;
+    private Stikalo kStikaloSkripta;
+    private bool greGor;
+    public StikaloCheckerStolp2() {
+    }
+    public virtual void Start() {
+        this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
+    }
+    public virtual void Update() {
+        this.PreverjajStanjeStikala();
+    }
+    private void PreverjajStanjeStikala() {
+        bool resnica = true;
+        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+            if (this.greGor == false) {
+                this.greGor = true;
+                this.animation.Play();
+            }
+        }
+    }
+    public virtual void Main() {
+    }
+}

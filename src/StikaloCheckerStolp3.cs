@@ -1,0 +1,28 @@
+/// <summary>
+/// One-shot tower, identical to StikaloCheckerStolp1 and StikaloCheckerStolp2.
+/// </summary>
+[System.Serializable]
+public class StikaloCheckerStolp3 : UnityEngine.MonoBehaviour {
+    public UnityEngine.GameObject kStikalo;
+    private Stikalo kStikaloSkripta;
+    private bool greGor;
+    public StikaloCheckerStolp3() {
+    }
+    public virtual void Start() {
+        this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
+    }
+    public virtual void Update() {
+        this.PreverjajStanjeStikala();
+    }
+    private void PreverjajStanjeStikala() {
+        bool resnica = true;
+        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+            if (this.greGor == false) {
+                this.greGor = true;
+                this.animation.Play();
+            }
+        }
+    }
+    public virtual void Main() {
+    }
+}
