@@ -4,8 +4,6 @@ using Xunit;
 
 public class DeathTests : EngineTest
 {
-    static AudioSource Sound(int index) => (AudioSource)Obj("AudioKontroler").GetComponents(typeof(AudioSource))[index];
-
     /// <summary>The death sequence that every trap runs, with the push it gave along stanje 1.</summary>
     static void AssertDied(GlobalneSpremenljivke globalne)
     {
@@ -85,8 +83,6 @@ public class DeathTests : EngineTest
         edge.SendMessage("OnTriggerStay", Obj("Noge").collider);
         AssertDied(globalne);
     }
-
-    static void Set(Component script, string field, object value) => script.GetType().GetField(field).SetValue(script, value);
 
     /// <summary>A beam from x -100 to x 100 at the head's height, with its emitter's outer line.</summary>
     static Component Beam(Type script)

@@ -13,6 +13,17 @@ public abstract class EngineTest
     protected static GameObject Obj(string name) => GameObject.Find(name);
     protected static T Script<T>(string name) where T : Component => Obj(name).GetComponent<T>();
     protected static GameObject Make(string name, params Type[] components) => Host.Make(name, components);
+    protected static AudioSource Sound(int index) => (AudioSource)Obj("AudioKontroler").GetComponents(typeof(AudioSource))[index];
+    protected static void Set(Component script, string field, object value) => script.GetType().GetField(field).SetValue(script, value);
+
+    /// <summary>The music player with its two tracks.</summary>
+    protected static GameObject Soundtrack()
+    {
+        var track = Make("Soundtrack", typeof(Soundtrack), typeof(Animation));
+        Host.Make("PrvaPesem", track.transform, typeof(AudioSource));
+        Host.Make("DrugaPesem", track.transform, typeof(AudioSource));
+        return track;
+    }
 
     /// <summary>A level scene built and run for one frame, with the opening clip over.</summary>
     protected static GlobalneSpremenljivke PlayLevel(int scene)

@@ -128,14 +128,6 @@ public class MenuTests : EngineTest
         Assert.True(TemaPlays("fadeoutBack"));
     }
 
-    static GameObject Soundtrack()
-    {
-        var track = Make("Soundtrack", typeof(Soundtrack), typeof(Animation));
-        Host.Make("PrvaPesem", track.transform, typeof(AudioSource));
-        Host.Make("DrugaPesem", track.transform, typeof(AudioSource));
-        return track;
-    }
-
     [Fact]
     public void J09_SoundSwitch()
     {

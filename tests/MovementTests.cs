@@ -163,7 +163,7 @@ public class MovementTests : EngineTest
     public void Angry_face_plays_the_hit_sound_about_one_time_in_three()
     {
         PlayLevel(5);
-        var hit = (AudioSource)Obj("AudioKontroler").GetComponents(typeof(AudioSource))[2];
+        var hit = Sound(2);
         int plays = 0;
         for (int i = 0; i < 300; i++)
         {

@@ -164,7 +164,7 @@ public class PauseTests : EngineTest
         Assert.True(Obj("GumbNextKS").renderer.enabled && Obj("GumbMenu").collider.enabled);
         Assert.True(globalne.jeKonecIgre && globalne.jePavza);
         Assert.Equal(0f, Time.timeScale);
-        Assert.True(Obj("AudioKontroler").GetComponents(typeof(AudioSource)).Cast<AudioSource>().ElementAt(11).isPlaying);
+        Assert.True(Sound(11).isPlaying);
 
         Touch("GumbNextKS");
         Assert.Equal(1f, Time.timeScale);

@@ -4,8 +4,6 @@ using Xunit;
 
 public class PickupTests : EngineTest
 {
-    static AudioSource Sound(int index) => (AudioSource)Obj("AudioKontroler").GetComponents(typeof(AudioSource))[index];
-
     [Fact]
     public void J32_Stars()
     {

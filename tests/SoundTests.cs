@@ -46,14 +46,6 @@ public class SoundTests : EngineTest
         }
     }
 
-    static GameObject Soundtrack()
-    {
-        var track = Make("Soundtrack", typeof(Soundtrack), typeof(Animation));
-        Host.Make("PrvaPesem", track.transform, typeof(AudioSource));
-        Host.Make("DrugaPesem", track.transform, typeof(AudioSource));
-        return track;
-    }
-
     [Fact]
     public void J22_Music()
     {
