@@ -21,7 +21,6 @@ namespace UnityEngine
         public static implicit operator bool(Object o) => !Dead(o);
         public override bool Equals(object o) => ReferenceEquals(this, o);
         public override int GetHashCode() => base.GetHashCode();
-        public override string ToString() => name;
 
         public static void Destroy(Object o)
         {

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+    public enum ForceMode { Force, Impulse }
 
     [Flags]
     public enum RigidbodyConstraints
@@ -36,13 +36,7 @@ namespace UnityEngine
         public bool detectCollisions { get; set; } = true;
         public Quaternion rotation { get => transform.rotation; set => transform.rotation = value; }
 
-        Vector3 Change(Vector3 f, ForceMode mode) => mode switch
-        {
-            ForceMode.Force => f * Time.fixedDeltaTime / mass,
-            ForceMode.Acceleration => f * Time.fixedDeltaTime,
-            ForceMode.Impulse => f / mass,
-            _ => f
-        };
+        Vector3 Change(Vector3 f, ForceMode mode) => mode == ForceMode.Impulse ? f / mass : f * Time.fixedDeltaTime / mass;
 
         public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force) => velocity += Change(force, mode);
         public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) => AddForce(new Vector3(x, y, z), mode);
