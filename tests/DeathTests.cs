@@ -113,6 +113,22 @@ public class DeathTests : EngineTest
     }
 
     [Theory]
+    [InlineData(typeof(ElektrikaSmrt), true, false)]
+    [InlineData(typeof(ElektrikaSmrt), false, true)]
+    [InlineData(typeof(ElektrikaSmrtBrezAnimacije), true, false)]
+    [InlineData(typeof(ElektrikaSmrtBrezAnimacije), false, true)]
+    public void A_beam_spares_a_paused_player_and_kills_only_once(Type script, bool paused, bool dead)
+    {
+        var globalne = PlayLevel(5);
+        globalne.jePavza = paused;
+        globalne.mrtev = dead;
+        Beam(script);
+        Host.Frame();
+        Assert.Equal(1, globalne.stanje);
+        Assert.False(Sound(5).isPlaying);
+    }
+
+    [Theory]
     [InlineData(typeof(ElektrikaSmrt), false)]
     [InlineData(typeof(ElektrikaSmrtBrezAnimacije), false)]
     [InlineData(typeof(ElektrikaSmrt56), true)]
