@@ -23,7 +23,7 @@ namespace UnityEngine
         internal static List<Touch> touches = new List<Touch>();
         internal static Vector3 lastTouch;
 
-        static string Name(KeyCode key) => key.ToString().ToLowerInvariant();
+        internal static string Name(KeyCode key) => key.ToString().ToLowerInvariant();
         public static bool GetKey(string name) => held.Contains(name);
         public static bool GetKey(KeyCode key) => GetKey(Name(key));
         public static bool GetKeyDown(string name) => held.Contains(name) && !heldBefore.Contains(name);
