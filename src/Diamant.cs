@@ -12,6 +12,8 @@ public class Diamant : MonoBehaviour
 
 	private Baza kBaza;
 
+	private bool pobran;
+
 	public virtual void Start()
 	{
 		kGlobalneSpremenljivke = (GlobalneSpremenljivke)GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
@@ -40,10 +42,11 @@ public class Diamant : MonoBehaviour
 		if (other.gameObject.name == "Glava" || other.gameObject.name == "Klobuk")
 		{
 			// A dead player cannot collect.
-			if (!kGlobalneSpremenljivke.mrtev)
+			if (!kGlobalneSpremenljivke.mrtev && !pobran)
 			{
-				// The collider goes off first, so a second trigger from Glava or Klobuk cannot
-				// count the diamond twice.
+				// The flag is set first, so a second trigger from Glava or Klobuk in the same
+				// physics step cannot count the diamond twice.
+				pobran = true;
 				collider.enabled = false;
 				animation.Play("pobranDiamant");
 				kAudio.Predvajaj(kAudio.DIAMANT);

@@ -194,7 +194,7 @@ if(kGlobalneSpremenljivke.smer == 0)
 		zamik = renderer.material.mainTextureOffset;
 		zamik.x = a;
 		
-		zamik.y = 0.5f;
+		zamik.y = 0.0f;
 		renderer.material.mainTextureOffset = zamik;
 		pozicija = kBrki.transform.localPosition;
 		pozicija.x = 0.07f;

@@ -60,7 +60,7 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 	float najmanjsaRazdalja;
 	bool prikaziVprasalnik;
 	bool vprasalnikPrikazan;
-	Rect vprasalnikRect = new Rect(Screen.width * 0.15f, Screen.height / 6, Screen.width * 0.7f , Screen.width * 0.8f /1.6f);
+	Rect vprasalnikRect;
 	
 	// Use this for initialization
 	public void Start () {
@@ -227,6 +227,7 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		pavzaKvadrat = new Rect(Screen.width-Screen.width/7, -6, Screen.width/6.5f,Screen.width/6.5f);
 		diamantKvadrat = new Rect(Screen.width - Screen.width /1.02f, -6, Screen.width/6.5f,Screen.width/6.5f);
 		tekstKvadrat = new Rect(Screen.width - Screen.width / 1.16f,Screen.height - Screen.height /1.02f,Screen.width/13,Screen.width/13);
+		vprasalnikRect = new Rect(Screen.width * 0.15f, Screen.height / 6, Screen.width * 0.7f , Screen.width * 0.8f /1.6f);
 		
 		// Scenes 3 to 26 have a "ParticleSystem1" whose y rotation is reset to zero before it
 		// starts emitting 5 to 15 particles.

@@ -239,6 +239,10 @@ public class GumbDesno : MonoBehaviour {
 			}
 			
 			// True only on the release frame. Movement is not stopped while left is still held.
+			if(Input.GetKeyUp("right")){
+					kGlobalneSpremenljivke.jeSprosceno=true;
+					kGlobalneSpremenljivke.pritisnjenDesni=false;
+			}
 			if(Input.GetKeyUp("right") && !(Input.GetKey("left"))){
 					if(kGlobalneSpremenljivke.stanje == 1 || kGlobalneSpremenljivke.stanje == 3){
 							

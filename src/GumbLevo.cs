@@ -246,6 +246,10 @@ public class GumbLevo : MonoBehaviour {
 			}
 			
 			// True only on the release frame. Movement is not stopped while right is still held.
+			if(Input.GetKeyUp("left")){
+					kGlobalneSpremenljivke.jeSprosceno=true;
+					kGlobalneSpremenljivke.pritisnjenLevi=false;
+			}
 			if(Input.GetKeyUp("left") && !(Input.GetKey("right"))){
 					if(kGlobalneSpremenljivke.stanje == 1 || kGlobalneSpremenljivke.stanje == 3){
 							

@@ -101,7 +101,7 @@ public class Skatla : MonoBehaviour
 		        transform.parent.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezeRotation |
 		            RigidbodyConstraints.FreezePositionZ;
 		    }
-        else
+        else if(other.gameObject.name == "NogePodaljsek" || other.gameObject.name == "Noge")
 		{
 			transform.parent.gameObject.rigidbody.mass = 3;
 		}

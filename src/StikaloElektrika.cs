@@ -144,7 +144,7 @@ public class StikaloElektrika : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider collision)
     {
-        if (collision.gameObject.name == "Glava" || collision.gameObject.name == "NogePodaljsek")
+        if (collision.gameObject.name == "GlavaOkvir" || collision.gameObject.name == "NogePodaljsek")
         {
             stanjeStikala = false;
             kGlobalneSpremenljivke.naStikalu = false;

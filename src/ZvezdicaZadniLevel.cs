@@ -15,6 +15,8 @@ public class ZvezdicaZadniLevel : MonoBehaviour
 
     private Brki kBrki;
 
+    private bool pobrana;
+
     public virtual void Start()
     {
         kGlobalneSpremenljivke = (GlobalneSpremenljivke)GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
@@ -31,8 +33,9 @@ public class ZvezdicaZadniLevel : MonoBehaviour
         bool resnica = true;
         if (other.gameObject.name == "Glava" || other.gameObject.name == "Klobuk")
         {
-            if (!kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
+            if (!pobrana && !kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
             {
+                pobrana = true;
                 collider.enabled = false;
                 animation.Play("pobranBonus");
                 kBrki.nadaljujRasti();
@@ -86,16 +89,17 @@ public class ZvezdicaZadniLevel : MonoBehaviour
     }
 
     /// <summary>
-    /// Same pickup as OnTriggerEnter but without the milestone sounds. Disabling the collider in
-    /// either handler ends further trigger calls for this star.
+    /// Same pickup as OnTriggerEnter but without the milestone sounds. The pobrana flag keeps the
+    /// head and the hat from both counting one star in the same physics step.
     /// </summary>
     public virtual void OnTriggerStay(Collider other)
     {
         bool resnica = true;
         if (other.gameObject.name == "Glava" || other.gameObject.name == "Klobuk")
         {
-            if (!kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
+            if (!pobrana && !kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
             {
+                pobrana = true;
                 collider.enabled = false;
                 animation.Play("pobranBonus");
                 kBrki.nadaljujRasti();

@@ -154,7 +154,7 @@ public class MovementTests : EngineTest
         brki.SendMessage("NastaviNormalno");
         Assert.Equal(new Vector2(0.2f, 0), Face());
         head.nastaviMrtev();
-        Assert.Equal(new Vector2(0.8f, 0.5f), Face());
+        Assert.Equal(new Vector2(0.8f, 0), Face());
         Assert.True(globalne.mrtev);
         foreach (var part in new[] { "Glava", "GlavaOkvir", "Noge", "NogePodaljsek" }) Assert.False(Obj(part).collider.enabled);
     }

@@ -104,6 +104,8 @@ public class ObjectTests : EngineTest
         box.transform.rotation = Quaternion.Euler(0, 0, 90);
         box.SendMessage("OnTriggerStay", Obj("Noge").collider);
         Assert.Equal(30f, body.rigidbody.mass);
+        box.SendMessage("OnTriggerStay", Obj("GlavaOkvir").collider);
+        Assert.Equal(30f, body.rigidbody.mass);
         box.SendMessage("OnTriggerExit", legs);
         Assert.Equal(3f, body.rigidbody.mass);
         Assert.Equal(RigidbodyConstraints.FreezeRotationX | RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezePositionZ, body.rigidbody.constraints);

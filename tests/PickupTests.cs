@@ -52,6 +52,7 @@ public class PickupTests : EngineTest
         Assert.True(diamond.activeSelf && Obj("NavodiloDiamant").renderer.enabled);
         Assert.Equal(1f, Obj("SijDiamanta").transform.localPosition.z);
         diamond.SendMessage("OnTriggerEnter", Obj("Glava").collider);
+        diamond.SendMessage("OnTriggerEnter", Make("Klobuk", typeof(BoxCollider)).collider);
         var baza = Script<Baza>("Baza");
         Assert.Equal(1, baza.DobiSteviloDiamantov());
         Assert.Equal(1, Script<GlobalneSpremenljivke>("GlobalneSpremenljivke").steviloDiamantov);
@@ -109,12 +110,14 @@ public class PickupTests : EngineTest
         Assert.Equal(0.5f, lever.renderer.material.mainTextureOffset.x);
 
         var moustache = Obj("Brki");
+        var hat = Make("Klobuk", typeof(BoxCollider)).collider;
         var milestones = new[] { (2, 6), (5, 11), (7, 4), (10, 6), (13, 4), (15, 11) };
         for (int count = 1; count <= 15; count++)
         {
             foreach (int s in new[] { 4, 6, 11 }) Sound(s).Stop();
             moustache.animation["BrkiRastejo"].speed = 0;
             stars[count - 1].SendMessage("OnTriggerEnter", Obj("Glava").collider);
+            stars[count - 1].SendMessage("OnTriggerEnter", hat);
             Assert.Equal(count, moustache.GetComponent<Brki>().pobraneZvezdice);
             Assert.Equal(1f, moustache.animation["BrkiRastejo"].speed);
             var extra = new[] { 4, 6, 11 }.Where(s => Sound(s).isPlaying);

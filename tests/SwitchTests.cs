@@ -227,8 +227,9 @@ public class SwitchTests : EngineTest
             Assert.Equal(step == 3, sw.animation.IsPlaying("menjajSmer"));
         }
         Assert.Equal(0.5f, sw.renderer.material.mainTextureOffset.x);
-        sw.SendMessage("OnTriggerExit", Obj("Glava").collider);
-        Assert.False(sw.GetComponent<StikaloElektrika>().stanjeStikala);
+        sw.SendMessage("OnTriggerExit", frame);
+        Assert.False(sw.GetComponent<StikaloElektrika>().stanjeStikala || Script<GlobalneSpremenljivke>("GlobalneSpremenljivke").naStikalu);
+        Assert.Equal(0f, sw.renderer.material.mainTextureOffset.x);
 
         sw.SendMessage("menjajSmer");
         Assert.True(sw.animation.IsPlaying("maloPavze") && !gates.Any(g => g.isPlaying));
