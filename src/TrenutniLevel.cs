@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.CompilerServices;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -35,7 +33,7 @@ public class TrenutniLevel : MonoBehaviour
                 }
             }
         }
-        GetComponent<TextMesh>().text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("- Level ", (object)level), "  Chapter "), (object)chapter), " -");
+        GetComponent<TextMesh>().text = "- Level " + level + "  Chapter " + chapter + " -";
         // Two-digit levels make the text wider, so it is moved 8 units further left.
         if (level > 9)
         {

@@ -1,7 +1,5 @@
 using System;
-using Boo.Lang;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class ZvokSwitch : MonoBehaviour
@@ -16,7 +14,7 @@ public class ZvokSwitch : MonoBehaviour
 	/// These are texture offsets into a two-tile speaker image. Index 0 shows sound on; index 1 is
 	/// shifted by half the width and shows muted.
 	/// </summary>
-	private UnityScript.Lang.Array offset = new UnityScript.Lang.Array(new Vector2(0f, 0f), new Vector2(0.5f, 0f));
+	private Vector2[] offset = { new Vector2(0f, 0f), new Vector2(0.5f, 0f) };
 
 	private Baza kBaza;
 
@@ -81,14 +79,14 @@ public class ZvokSwitch : MonoBehaviour
 			kSoundtrack.PlayPauseSoundtrack();
 			kBaza.BlokirajZvok(true);
 			kAudio.Blokiraj(true);
-			renderer.material.SetTextureOffset(MAIN_TEX, (Vector2)offset[1]);
+			renderer.material.SetTextureOffset(MAIN_TEX, offset[1]);
 		}
 		else
 		{
 			kSoundtrack.PlayPauseSoundtrack();
 			kBaza.BlokirajZvok(false);
 			kAudio.Blokiraj(false);
-			renderer.material.SetTextureOffset(MAIN_TEX, (Vector2)offset[0]);
+			renderer.material.SetTextureOffset(MAIN_TEX, offset[0]);
 		}
 	}
 
@@ -99,12 +97,12 @@ public class ZvokSwitch : MonoBehaviour
 		if (mute == 1)
 		{
 			kAudio.Blokiraj(true);
-			renderer.material.SetTextureOffset(MAIN_TEX, (Vector2)offset[1]);
+			renderer.material.SetTextureOffset(MAIN_TEX, offset[1]);
 		}
 		else
 		{
 			kAudio.Blokiraj(false);
-			renderer.material.SetTextureOffset(MAIN_TEX, (Vector2)offset[0]);
+			renderer.material.SetTextureOffset(MAIN_TEX, offset[0]);
 		}
 	}
 
