@@ -49,8 +49,4 @@ public class Brki : MonoBehaviour
 		pobraneZvezdice++;
 		animation["BrkiRastejo"].speed = 1f;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -18,8 +18,4 @@ public class Cev : MonoBehaviour
 	public virtual void PrikaziMetek()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

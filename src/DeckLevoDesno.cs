@@ -42,8 +42,4 @@ public class DeckLevoDesno : MonoBehaviour
 			animation.Play();
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

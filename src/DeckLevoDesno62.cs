@@ -54,8 +54,4 @@ public class DeckLevoDesno62 : MonoBehaviour
 	{
 		odprto = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

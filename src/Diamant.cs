@@ -59,8 +59,4 @@ public class Diamant : MonoBehaviour
 		GameObject.Find("SijDiamanta").renderer.enabled = false;
 		GameObject.Find("SijDiamanta2").renderer.enabled = false;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -41,8 +41,4 @@ public class ElektricnaVrata : MonoBehaviour
 		((LineRenderer)kZunaj.GetComponent(typeof(LineRenderer))).enabled = true;
 		((LineRenderer)kNoter.GetComponent(typeof(LineRenderer))).enabled = true;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -165,8 +165,4 @@ public class Elektrika : MonoBehaviour
 			lineRenderer.SetPosition(i, pos[i]);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -101,8 +101,4 @@ public class ElektrikaSmrt : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -157,8 +157,4 @@ public class ElektrikaSmrt56 : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

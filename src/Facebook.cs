@@ -54,8 +54,4 @@ public class Facebook : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

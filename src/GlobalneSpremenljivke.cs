@@ -512,6 +512,4 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		
 
 		}
-	
-		public void Main(){}
 	}

@@ -35,6 +35,4 @@ public class GlobalneSpremenljivkeM : MonoBehaviour {
 	{
 		return mPritisnjenLevel;
 	}
-	
-	public void Main(){}
 }

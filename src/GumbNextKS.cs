@@ -5,9 +5,6 @@ using UnityEngine;
 /// which is looked up again every frame.
 /// </summary>
 public class GumbNextKS : MonoBehaviour {
-	public GumbNextKS() {
-	}
-
 	public virtual void  Start () {
 	}
 

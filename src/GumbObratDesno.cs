@@ -4,9 +4,6 @@ using UnityEngine;
 /// Start and Update are empty, so this component adds no behaviour.
 /// </summary>
 public class GumbObratDesno : MonoBehaviour {
-	public GumbObratDesno() {
-	}
-
 	// Use this for initialization
 	public virtual void  Start () {
 	}

@@ -4,9 +4,6 @@ using UnityEngine;
 /// Start, Awake and Update are empty, so this component does nothing.
 /// </summary>
 public class GumbPavza : MonoBehaviour {
-	public GumbPavza() {
-	}
-
 	// Use this for initialization
 	public virtual void  Start () {
 	}

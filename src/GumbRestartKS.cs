@@ -27,6 +27,4 @@ public class GumbRestartKS : MonoBehaviour
 			}
 		}
 	}
-    public virtual void Main()
-    {}
 }

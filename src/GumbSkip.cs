@@ -35,5 +35,4 @@ public class GumbSkip : MonoBehaviour
             }
         }
     }
-    public virtual void Main(){}
 }

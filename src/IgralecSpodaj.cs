@@ -30,5 +30,4 @@ public class IgralecSpodaj : MonoBehaviour {
 	public void OnCollisionExit(Collision collision) {
 		steviloKolizij --;
 	}
-	public void Main(){}
 }

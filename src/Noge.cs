@@ -223,8 +223,4 @@ public class Noge : MonoBehaviour
         mainTextureOffset.y = y2;
         Vector2 vector= renderer.material.mainTextureOffset = mainTextureOffset;
     }
-
-    public virtual void Main ()
-    {
-    }
 }

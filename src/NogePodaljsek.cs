@@ -17,10 +17,6 @@ public class NogePodaljsek : MonoBehaviour
     private GameObject _kGlava;
     private GameObject _kGlavaOkvir;
 
-    public NogePodaljsek ()
-    {
-    }
-
     /// <summary>
     /// Objects are looked up by exact scene name. A missing one leaves the field null and fails on
     /// first use.
@@ -136,9 +132,5 @@ public class NogePodaljsek : MonoBehaviour
         }
         if (collision.gameObject.name == "Dvigalo")
             _kGlobalneSpremenljivke.nogeNaDvigalu = false;
-    }
-
-    public virtual void Main ()
-    {
     }
 }

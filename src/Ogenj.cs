@@ -7,10 +7,6 @@ public class Ogenj : MonoBehaviour
     public ParticleAnimator particleAnimator;
     private GlobalneSpremenljivke _kGlobalneSpremenljivke;
 
-    public Ogenj ()
-    {
-    }
-
     public virtual void Start ()
     {
         _kGlobalneSpremenljivke = (GlobalneSpremenljivke) GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
@@ -86,9 +82,5 @@ public class Ogenj : MonoBehaviour
         float x8 = x7;
         force8.x = x8;
         Vector3 vector8 = particleAnimator.force = force8;
-    }
-
-    public virtual void Main ()
-    {
     }
 }

@@ -56,8 +56,4 @@ public class Play : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

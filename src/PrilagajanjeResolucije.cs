@@ -9,10 +9,6 @@ public class PrilagajanjeResolucije : MonoBehaviour
     private int stevecUpdate;
     private bool povecujStevec;
 
-    public PrilagajanjeResolucije ()
-    {
-    }
-
     /// <summary>
     /// The game stays paused on a first run or on any load not flagged from the menu. Update lifts
     /// the pause.
@@ -86,9 +82,5 @@ public class PrilagajanjeResolucije : MonoBehaviour
             povecujStevec = false;
             Time.timeScale = 1f;
         }
-    }
-
-    public virtual void Main ()
-    {
     }
 }

@@ -8,10 +8,6 @@ public class Prst : MonoBehaviour
     private GlobalneSpremenljivke _kGlobalneSpremenljivke;
     private bool _zeZarotirano;
 
-    public Prst ()
-    {
-    }
-
     public virtual void Start ()
     {
         _kGlobalneSpremenljivke = (GlobalneSpremenljivke) GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
@@ -32,9 +28,5 @@ public class Prst : MonoBehaviour
         GameObject.Find("PrstFlare").renderer.enabled = false;
         GameObject.Find("Prst").renderer.enabled = false;
         _zeZarotirano = true;
-    }
-
-    public virtual void Main ()
-    {
     }
 }

@@ -8,10 +8,6 @@ public class Ptici : MonoBehaviour
     private GameObject _kPtic2;
     private GameObject _kPtic3;
 
-    public Ptici ()
-    {
-    }
-
     public virtual void Start ()
     {
         _kPtic1 = GameObject.Find("Ptic1");
@@ -31,9 +27,5 @@ public class Ptici : MonoBehaviour
         _kPtic1.renderer.enabled = false;
         _kPtic2.renderer.enabled = false;
         _kPtic3.renderer.enabled = false;
-    }
-
-    public virtual void Main ()
-    {
     }
 }

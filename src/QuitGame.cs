@@ -46,8 +46,4 @@ public class QuitGame : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

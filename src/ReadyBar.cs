@@ -8,10 +8,6 @@ public class ReadyBar : MonoBehaviour
     private GameObject _kGlava;
     private GameObject _kPtici;
 
-    public ReadyBar ()
-    {
-    }
-
     public virtual void Start ()
     {
         _kGlobalneSpremenljivke = (GlobalneSpremenljivke) GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
@@ -54,9 +50,5 @@ public class ReadyBar : MonoBehaviour
         animation.Play("NapolniB");
         DovoliHojo();
         DovoliRotacijo();
-    }
-
-    public virtual void Main ()
-    {
     }
 }

@@ -6,10 +6,6 @@ public class Rocica : MonoBehaviour
 {
     private GlobalneSpremenljivke _kGlobalneSpremenljivke;
 
-    public Rocica ()
-    {
-    }
-
     public virtual void Update ()
     {
     }
@@ -32,9 +28,5 @@ public class Rocica : MonoBehaviour
     {
         if (collision.gameObject.name == "Glava")
             _kGlobalneSpremenljivke.naRocici = false;
-    }
-
-    public virtual void Main ()
-    {
     }
 }

@@ -9,10 +9,6 @@ public class Rocica2 : MonoBehaviour
     public bool jeGlava;
     public bool jeNoge;
 
-    public Rocica2 ()
-    {
-    }
-
     public virtual void Start ()
     {
         var gameObject = GameObject.Find("GlobalneSpremenljivke");
@@ -84,9 +80,5 @@ public class Rocica2 : MonoBehaviour
             return;
         jeNoge = false;
         transform.parent.rigidbody.isKinematic = true;
-    }
-
-    public virtual void Main ()
-    {
     }
 }

@@ -6,10 +6,6 @@ public class Scena : MonoBehaviour
 {
     private velikiCharlie1 kVelikiCharlie;
 
-    public Scena ()
-    {
-    }
-
     public virtual void Start ()
     {
         // Plays the intro 1.5 times faster, so a 6 s clip lasts 4 s.
@@ -45,9 +41,5 @@ public class Scena : MonoBehaviour
     {
         // Loads scene index 3 in the build list.
         Application.LoadLevel(3);
-    }
-
-    public virtual void Main ()
-    {
     }
 }

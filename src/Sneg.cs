@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Sneg : MonoBehaviour
 {
-    public Sneg ()
-    {
-    }
-
     public virtual void Start ()
     {
     }
@@ -20,10 +16,6 @@ public class Sneg : MonoBehaviour
     /// Empty body. Calling it has no effect.
     /// </summary>
     public virtual void Stanje1 ()
-    {
-    }
-
-    public virtual void Main ()
     {
     }
 }

@@ -10,8 +10,6 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject kNoge;
     private UnityEngine.GameObject kIgralnaPovrsina;
     private UnityEngine.GameObject kTema;
-    public SpicVrata() {
-    }
     public virtual void Start() {
         // Every lookup is by scene object name, so renaming any of these objects in the scene
         // leaves the reference null and the first trigger throws.
@@ -138,7 +136,5 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
                 this.kGlobalneSpremenljivke.mrtev = true;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -10,8 +10,6 @@ public class Spici : UnityEngine.MonoBehaviour {
     private UnityEngine.GameObject kNoge;
     private UnityEngine.GameObject kIgralnaPovrsina;
     private UnityEngine.GameObject kTema;
-    public Spici() {
-    }
     public virtual void Start() {
         this.kGlobalneSpremenljivke = ((GlobalneSpremenljivke)(UnityEngine.GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke")));
         this.kAudio = ((AudioKontroler)(UnityEngine.GameObject.Find("AudioKontroler").GetComponent("AudioKontroler")));
@@ -72,7 +70,5 @@ public class Spici : UnityEngine.MonoBehaviour {
             this.kGlava.collider.enabled = false;
             this.kGlobalneSpremenljivke.mrtev = true;
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -4,8 +4,6 @@
 /// </summary>
 [System.Serializable]
 public class Srapneli : UnityEngine.MonoBehaviour {
-    public Srapneli() {
-    }
     public virtual void Start() {
     }
     public virtual void Update() {
@@ -19,7 +17,5 @@ public class Srapneli : UnityEngine.MonoBehaviour {
         this.transform.GetChild(0).renderer.enabled = true;
         this.transform.GetChild(1).renderer.enabled = true;
         this.transform.GetChild(2).renderer.enabled = true;
-    }
-    public virtual void Main() {
     }
 }

@@ -9,8 +9,6 @@ public class Stikalo : UnityEngine.MonoBehaviour {
     private NogePodaljsek kNogePodaljsek;
     private AudioKontroler kAudio;
     private int stevecStiskov;
-    public Stikalo() {
-    }
     public virtual void Update() {
     }
     public virtual void Start() {
@@ -68,7 +66,5 @@ public class Stikalo : UnityEngine.MonoBehaviour {
                 this.renderer.material.mainTextureOffset = vector3;
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -5,8 +5,6 @@
 public class StikaloChecker : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
-    public StikaloChecker() {
-    }
     public virtual void Start() {
         // kStikalo must be assigned in the inspector and carry a Stikalo component.
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
@@ -18,7 +16,5 @@ public class StikaloChecker : UnityEngine.MonoBehaviour {
         bool resnica = true;
         if (this.kStikaloSkripta.stanjeStikala == resnica) {
         }
-    }
-    public virtual void Main() {
     }
 }

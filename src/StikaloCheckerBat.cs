@@ -7,8 +7,6 @@ public class StikaloCheckerBat : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
     private bool odprto;
-    public StikaloCheckerBat() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
     }
@@ -22,7 +20,5 @@ public class StikaloCheckerBat : UnityEngine.MonoBehaviour {
                 this.animation.Play();
             }
         }
-    }
-    public virtual void Main() {
     }
 }

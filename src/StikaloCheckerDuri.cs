@@ -7,8 +7,6 @@ public class StikaloCheckerDuri : UnityEngine.MonoBehaviour {
     private Stikalo kStikaloSkripta;
     private bool odprto;
     private AudioKontroler kAudio;
-    public StikaloCheckerDuri() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
         this.kAudio = ((AudioKontroler)(UnityEngine.GameObject.Find("AudioKontroler").GetComponent("AudioKontroler")));
@@ -35,7 +33,5 @@ public class StikaloCheckerDuri : UnityEngine.MonoBehaviour {
                 this.kAudio.Predvajaj(this.kAudio.VRATA_OFF);
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -7,8 +7,6 @@ public class StikaloCheckerDuriEnkratne : UnityEngine.MonoBehaviour {
     private Stikalo kStikaloSkripta;
     private bool odprto;
     private AudioKontroler kAudio;
-    public StikaloCheckerDuriEnkratne() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
         this.kAudio = ((AudioKontroler)(UnityEngine.GameObject.Find("AudioKontroler").GetComponent("AudioKontroler")));
@@ -24,7 +22,5 @@ public class StikaloCheckerDuriEnkratne : UnityEngine.MonoBehaviour {
             this.odprto = true;
             this.kAudio.Predvajaj(this.kAudio.VRATA_ON);
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class StikaloCheckerElektrika58 : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
     private bool odprto;
-    public StikaloCheckerElektrika58() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
     }
@@ -22,7 +20,5 @@ public class StikaloCheckerElektrika58 : UnityEngine.MonoBehaviour {
             ((UnityEngine.LineRenderer)(this.transform.FindChild("OddajnikE").FindChild("Zunaj").GetComponent(typeof(UnityEngine.LineRenderer)))).enabled = false;
             ((UnityEngine.LineRenderer)(this.transform.FindChild("OddajnikE").FindChild("Noter").GetComponent(typeof(UnityEngine.LineRenderer)))).enabled = false;
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class StikaloCheckerElektrika91 : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
     private bool odprto;
-    public StikaloCheckerElektrika91() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
     }
@@ -21,7 +19,5 @@ public class StikaloCheckerElektrika91 : UnityEngine.MonoBehaviour {
             ((UnityEngine.LineRenderer)(this.transform.FindChild("OddajnikE").FindChild("Zunaj").GetComponent(typeof(UnityEngine.LineRenderer)))).enabled = true;
             ((UnityEngine.LineRenderer)(this.transform.FindChild("OddajnikE").FindChild("Noter").GetComponent(typeof(UnityEngine.LineRenderer)))).enabled = true;
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -7,8 +7,6 @@ public class StikaloCheckerPlocnik : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
     public string ImeAnimacije;
-    public StikaloCheckerPlocnik() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
     }
@@ -25,7 +23,5 @@ public class StikaloCheckerPlocnik : UnityEngine.MonoBehaviour {
         else {
             this.animation[ImeAnimacije].speed = 0;
         }
-    }
-    public virtual void Main() {
     }
 }

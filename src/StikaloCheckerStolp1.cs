@@ -7,8 +7,6 @@ public class StikaloCheckerStolp1 : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
     private bool greGor;
-    public StikaloCheckerStolp1() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
     }
@@ -23,7 +21,5 @@ public class StikaloCheckerStolp1 : UnityEngine.MonoBehaviour {
                 this.animation.Play();
             }
         }
-    }
-    public virtual void Main() {
     }
 }

@@ -6,8 +6,6 @@ public class StikaloCheckerStolp3 : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject kStikalo;
     private Stikalo kStikaloSkripta;
     private bool greGor;
-    public StikaloCheckerStolp3() {
-    }
     public virtual void Start() {
         this.kStikaloSkripta = ((Stikalo)(this.kStikalo.GetComponent("Stikalo")));
     }
@@ -22,7 +20,5 @@ public class StikaloCheckerStolp3 : UnityEngine.MonoBehaviour {
                 this.animation.Play();
             }
         }
-    }
-    public virtual void Main() {
     }
 }

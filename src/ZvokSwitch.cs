@@ -105,8 +105,4 @@ public class ZvokSwitch : MonoBehaviour
 			renderer.material.SetTextureOffset(MAIN_TEX, offset[0]);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }
