@@ -38,7 +38,7 @@ public class ElektricnaVrata : MonoBehaviour
 
 	public virtual void VklopiElektriko()
 	{
-		((LineRenderer)kZunaj.GetComponent(typeof(LineRenderer))).enabled = true;
-		((LineRenderer)kNoter.GetComponent(typeof(LineRenderer))).enabled = true;
+		kZunaj.enabled = true;
+		kNoter.enabled = true;
 	}
 }

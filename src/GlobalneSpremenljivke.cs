@@ -139,12 +139,12 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 			GameObject.Find("TrenutniLevel").renderer.enabled = false;
 
 			GameObject.Find("CameraSpodnja").camera.orthographicSize = 480;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.x = 0;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.y = 0;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
 			
 			GameObject.Find("Main Camera").camera.rect = new Rect(0,0.34f,1f,1f);
 			GameObject.Find("Main Camera").camera.orthographicSize = 285 ;
@@ -152,12 +152,12 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		
 		if (tipNaprave == 2) {
 			GameObject.Find("CameraSpodnja").camera.orthographicSize = 520;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.x = .2f;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.y = -51;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
 			
 			GameObject.Find("Main Camera").camera.rect = new Rect(0,.4f,1f,1f);
 			GameObject.Find("Main Camera").camera.orthographicSize = 287;
@@ -165,12 +165,12 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		
 		if (tipNaprave == 3) {
 			GameObject.Find("CameraSpodnja").camera.orthographicSize = 558;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.x = 1;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.y = -77;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
 			
 			GameObject.Find("Main Camera").camera.rect = new Rect(0,0.43f,1f,1f);
 			GameObject.Find("Main Camera").camera.orthographicSize = 294.8f;
@@ -180,12 +180,12 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		{
 			GameObject.Find("TrenutniLevel").renderer.enabled = false;
 			GameObject.Find("CameraSpodnja").camera.orthographicSize = 425;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.x = 4;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.y = -77;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
 			
 			GameObject.Find("Main Camera").camera.rect = new Rect(0,.41f,1f,1f);
 			GameObject.Find("Main Camera").camera.orthographicSize = 293;
@@ -195,12 +195,12 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		{
 			GameObject.Find("TrenutniLevel").renderer.enabled = false;
 			GameObject.Find("CameraSpodnja").camera.orthographicSize = 490;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.x = 0;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.y = -39;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
 			
 			GameObject.Find("Main Camera").camera.rect = new Rect(0,.38f,1f,1f);
 			GameObject.Find("Main Camera").camera.orthographicSize = 287;
@@ -210,12 +210,12 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		{
 			GameObject.Find("TrenutniLevel").renderer.enabled = false;
 			GameObject.Find("CameraSpodnja").camera.orthographicSize = 508;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.x = 0;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
-			tempVektor = ((GameObject.Find("CameraSpodnja").camera)).transform.position;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
+			tempVektor = GameObject.Find("CameraSpodnja").camera.transform.position;
 			tempVektor.y = -32;
-			((GameObject.Find("CameraSpodnja").camera)).transform.position = tempVektor;
+			GameObject.Find("CameraSpodnja").camera.transform.position = tempVektor;
 			
 			GameObject.Find("Main Camera").camera.rect = new Rect(0,.38f,1f,1f);
 			GameObject.Find("Main Camera").camera.orthographicSize = 287;
@@ -233,7 +233,7 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		// starts emitting 5 to 15 particles.
 		if(Application.loadedLevel >= 3 && Application.loadedLevel < 27)
 		{
-			GameObject kDim = (GameObject)GameObject.Find("ParticleSystem1");
+			GameObject kDim = GameObject.Find("ParticleSystem1");
 			Quaternion rotacija = kDim.transform.rotation;
 			Vector3 koti = rotacija.eulerAngles;
 			koti.y = 0;
@@ -392,7 +392,7 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		else {
 			if(Application.loadedLevel >= 3 && Application.loadedLevel < 27)
 			{
-				GameObject kDim = (GameObject)GameObject.Find("ParticleSystem1");
+				GameObject kDim = GameObject.Find("ParticleSystem1");
 				kDim.particleEmitter.emit = false;
 			}
 		}

@@ -13,7 +13,7 @@ public class GumbRestartKS : MonoBehaviour
 		int tc = Input.touchCount;
 		for( int i = 0;  i < tc;  i++ )
 		{
-			Ray ray = Camera.main.ScreenPointToRay ( (Vector3) Input.GetTouch(i).position);
+			Ray ray = Camera.main.ScreenPointToRay ( Input.GetTouch(i).position);
 			RaycastHit hit = new RaycastHit();
 			if( (Input.GetTouch(i).phase == TouchPhase.Began) || (Input.GetTouch(i).phase == TouchPhase.Stationary) || (Input.GetTouch(i).phase == TouchPhase.Moved) )
 			{

@@ -25,7 +25,7 @@ public class GumbSkip : MonoBehaviour
         int tc = Input.touchCount;
         for( int i = 0;  i < tc;  i++ )
         {
-            Ray ray = Camera.main.ScreenPointToRay ( (Vector3) Input.GetTouch(i).position);
+            Ray ray = Camera.main.ScreenPointToRay ( Input.GetTouch(i).position);
             RaycastHit hit = new RaycastHit();
             // Stationary touches are excluded, so only a touch beginning on or dragging over the
             // button plays the fade.

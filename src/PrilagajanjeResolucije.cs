@@ -35,19 +35,19 @@ public class PrilagajanjeResolucije : MonoBehaviour
         // gives 832x520. 1000 MB or more keeps native size.
         if (PlayerPrefs.GetInt("ResolucijaNastavljena") == 0)
         {
-            if ((double) SystemInfo.systemMemorySize < 450.0)
+            if (SystemInfo.systemMemorySize < 450)
             {
                 x = Mathf.RoundToInt(SCREEN_WIDTH*0.55f);
                 y = Mathf.RoundToInt(SCREEN_HEIGHT*0.55f);
                 Screen.SetResolution(x, y, true, 0);
             }
-            else if ((double) SystemInfo.systemMemorySize < 630.0)
+            else if (SystemInfo.systemMemorySize < 630)
             {
                 x = Mathf.RoundToInt(SCREEN_WIDTH*0.65f);
                 y = Mathf.RoundToInt(SCREEN_HEIGHT*0.65f);
                 Screen.SetResolution(x, y, true, 0);
             }
-            else if ((double) SystemInfo.systemMemorySize < 1000.0)
+            else if (SystemInfo.systemMemorySize < 1000)
             {
                 x = Mathf.RoundToInt(SCREEN_WIDTH*0.8f);
                 y = Mathf.RoundToInt(SCREEN_HEIGHT*0.8f);

@@ -77,11 +77,11 @@ public class Razmerja : MonoBehaviour {
 		
 		foreach(var cifra in polje){
 			
-			razlika = Mathf.Abs((float)(cifra)-iskano);
+			razlika = Mathf.Abs(cifra-iskano);
 			
 			if(razlika < spremenljivka){
 				spremenljivka=razlika;
-				vrni = (float)(cifra);
+				vrni = cifra;
 				vrniIndeks = indeks;
 			}
 			indeks++;

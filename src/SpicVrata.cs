@@ -26,12 +26,12 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
         bool resnica = true;
         // A crate entering the door stops the door animation so the door does not close through
         // the crate.
-        if (((UnityEngine.Object)(other.gameObject)).name == "Skatla") {
+        if (other.gameObject.name == "Skatla") {
             this.transform.parent.parent.animation.Stop();
         }
         // Any of the three player parts counts, so one death can be reached from several colliders
         // in the same frame.
-        if ((((UnityEngine.Object)(other.gameObject)).name == "Glava" || ((UnityEngine.Object)(other.gameObject)).name == "Noge") || ((UnityEngine.Object)(other.gameObject)).name == "GlavaOkvir") {
+        if ((other.gameObject.name == "Glava" || other.gameObject.name == "Noge") || other.gameObject.name == "GlavaOkvir") {
             // Touching the door while it is open or opening is harmless; only the closing clip
             // "zapriDuri" kills.
             if (this.transform.parent.parent.animation.IsPlaying("zapriDuri") == resnica) {
@@ -45,28 +45,28 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
                 // The value of stanje picks the fling direction, 1 to 4 giving up, right, down and
                 // left with a magnitude of 5000. Any other value applies no force.
                 if (this.kGlobalneSpremenljivke.stanje == 1) {
-                    this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(0, 5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 2) {
-                    this.kNoge.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(5000, 0, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 3) {
-                    this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(0, -5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 4) {
-                    this.kNoge.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(-5000, 0, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 1) {
-                    this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(0, 5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 2) {
-                    this.kGlava.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(5000, 0, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 3) {
-                    this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(0, -5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 4) {
-                    this.kGlava.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(-5000, 0, 0);
                 }
                 // These steps must follow the force block, because stanje is overwritten with 5
                 // here and the direction checks above would no longer match.
@@ -92,7 +92,7 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual void OnTriggerStay(UnityEngine.Collider other) {
         bool resnica = true;
-        if ((((UnityEngine.Object)(other.gameObject)).name == "Glava" || ((UnityEngine.Object)(other.gameObject)).name == "Noge") || ((UnityEngine.Object)(other.gameObject)).name == "GlavaOkvir") {
+        if ((other.gameObject.name == "Glava" || other.gameObject.name == "Noge") || other.gameObject.name == "GlavaOkvir") {
             if (this.transform.parent.parent.animation.IsPlaying("zapriDuri") == resnica) {
                 if (this.kGlobalneSpremenljivke.jePavza == resnica) {
                     return ;
@@ -100,28 +100,28 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
                 this.kAudio.Predvajaj(this.kAudio.SMRT);
                 this.kGlobalneSpremenljivke.mrtev = true;
                 if (this.kGlobalneSpremenljivke.stanje == 1) {
-                    this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(0, 5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 2) {
-                    this.kNoge.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(5000, 0, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 3) {
-                    this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(0, -5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 4) {
-                    this.kNoge.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kNoge.rigidbody.AddForce(-5000, 0, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 1) {
-                    this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(0, 5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 2) {
-                    this.kGlava.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(5000, 0, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 3) {
-                    this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(0, -5000, 0);
                 }
                 if (this.kGlobalneSpremenljivke.stanje == 4) {
-                    this.kGlava.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+                    this.kGlava.rigidbody.AddForce(-5000, 0, 0);
                 }
                 this.kNoge.renderer.enabled = false;
                 this.kGlobalneSpremenljivke.dovoljenjeRotacije = false;

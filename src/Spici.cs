@@ -23,11 +23,11 @@ public class Spici : UnityEngine.MonoBehaviour {
     public virtual void OnTriggerStay(UnityEngine.Collider other) {
         bool resnica = true;
         // The legs are matched as "NogePodaljsek" here, unlike the door, which matches "Noge".
-        if ((((UnityEngine.Object)(other.gameObject)).name == "Glava" || ((UnityEngine.Object)(other.gameObject)).name == "NogePodaljsek") || ((UnityEngine.Object)(other.gameObject)).name == "GlavaOkvir") {
+        if ((other.gameObject.name == "Glava" || other.gameObject.name == "NogePodaljsek") || other.gameObject.name == "GlavaOkvir") {
             // Pause always blocks death. Rotation or dovoljenjeSmrti being false block it only for
             // ordinary spikes. Objects named "SpicPremikanje" or "SpicastaKroglaCollider" kill
             // even then.
-            if ((this.kGlobalneSpremenljivke.jePavza == resnica) || ((this.kGlobalneSpremenljivke.trenutnoSeVrti == resnica && ((UnityEngine.Object)(this.gameObject)).name != "SpicPremikanje") && (((UnityEngine.Object)(this.gameObject)).name != "SpicastaKroglaCollider")) || (!this.kGlobalneSpremenljivke.dovoljenjeSmrti && ((UnityEngine.Object)(this.gameObject)).name != "SpicPremikanje") && (((UnityEngine.Object)(this.gameObject)).name != "SpicastaKroglaCollider")) {
+            if ((this.kGlobalneSpremenljivke.jePavza == resnica) || ((this.kGlobalneSpremenljivke.trenutnoSeVrti == resnica && this.gameObject.name != "SpicPremikanje") && (this.gameObject.name != "SpicastaKroglaCollider")) || (!this.kGlobalneSpremenljivke.dovoljenjeSmrti && this.gameObject.name != "SpicPremikanje") && (this.gameObject.name != "SpicastaKroglaCollider")) {
                 return ;
             }
             this.kAudio.Predvajaj(this.kAudio.SMRT);
@@ -35,28 +35,28 @@ public class Spici : UnityEngine.MonoBehaviour {
             // The fling direction follows stanje exactly as in the door death, and stanje is set
             // to 5 only after the force block.
             if (this.kGlobalneSpremenljivke.stanje == 1) {
-                this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+                this.kNoge.rigidbody.AddForce(0, 5000, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 2) {
-                this.kNoge.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+                this.kNoge.rigidbody.AddForce(5000, 0, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 3) {
-                this.kNoge.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+                this.kNoge.rigidbody.AddForce(0, -5000, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 4) {
-                this.kNoge.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+                this.kNoge.rigidbody.AddForce(-5000, 0, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 1) {
-                this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Single)(5000)), ((System.Single)(0)));
+                this.kGlava.rigidbody.AddForce(0, 5000, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 2) {
-                this.kGlava.rigidbody.AddForce(((System.Single)(5000)), ((System.Single)(0)), ((System.Single)(0)));
+                this.kGlava.rigidbody.AddForce(5000, 0, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 3) {
-                this.kGlava.rigidbody.AddForce(((System.Single)(0)), ((System.Int32)(-5000)), ((System.Single)(0)));
+                this.kGlava.rigidbody.AddForce(0, -5000, 0);
             }
             if (this.kGlobalneSpremenljivke.stanje == 4) {
-                this.kGlava.rigidbody.AddForce(((System.Int32)(-5000)), ((System.Single)(0)), ((System.Single)(0)));
+                this.kGlava.rigidbody.AddForce(-5000, 0, 0);
             }
             this.kNoge.renderer.enabled = false;
             this.kGlobalneSpremenljivke.dovoljenjeRotacije = false;

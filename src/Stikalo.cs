@@ -19,9 +19,9 @@ public class Stikalo : UnityEngine.MonoBehaviour {
     public virtual void OnTriggerEnter(UnityEngine.Collider other) {
         // Only these object names press the switch, and the same list must be kept in Enter, Stay
         // and Exit or the count drifts.
-        if ((((((UnityEngine.Object)(other.gameObject)).name == "Glava" || ((UnityEngine.Object)(other.gameObject)).name == "NogePodaljsek") || ((UnityEngine.Object)(other.gameObject)).name == "Skatla") || ((UnityEngine.Object)(other.gameObject)).name == "SpicastaKrogla") || ((UnityEngine.Object)(other.gameObject)).name == "SpicastaKroglaTop") {
+        if ((((other.gameObject.name == "Glava" || other.gameObject.name == "NogePodaljsek") || other.gameObject.name == "Skatla") || other.gameObject.name == "SpicastaKrogla") || other.gameObject.name == "SpicastaKroglaTop") {
             this.stevecStiskov += 1;
-            if (((UnityEngine.Object)(other.gameObject)).name == "NogePodaljsek") {
+            if (other.gameObject.name == "NogePodaljsek") {
                 this.kGlobalneSpremenljivke.naStikalu = true;
             }
             // The click plays only on the released-to-pressed change, not on each additional
@@ -41,8 +41,8 @@ public class Stikalo : UnityEngine.MonoBehaviour {
     /// Stay keeps the state pressed without touching the count, so it never changes stevecStiskov.
     /// </summary>
     public virtual void OnTriggerStay(UnityEngine.Collider other) {
-        if ((((((UnityEngine.Object)(other.gameObject)).name == "Glava" || ((UnityEngine.Object)(other.gameObject)).name == "NogePodaljsek") || ((UnityEngine.Object)(other.gameObject)).name == "Skatla") || ((UnityEngine.Object)(other.gameObject)).name == "SpicastaKrogla") || ((UnityEngine.Object)(other.gameObject)).name == "SpicastaKroglaTop") {
-            if (((UnityEngine.Object)(other.gameObject)).name == "NogePodaljsek") {
+        if ((((other.gameObject.name == "Glava" || other.gameObject.name == "NogePodaljsek") || other.gameObject.name == "Skatla") || other.gameObject.name == "SpicastaKrogla") || other.gameObject.name == "SpicastaKroglaTop") {
+            if (other.gameObject.name == "NogePodaljsek") {
                 this.kGlobalneSpremenljivke.naStikalu = true;
             }
             this.stanjeStikala = true;
@@ -52,9 +52,9 @@ public class Stikalo : UnityEngine.MonoBehaviour {
         }
     }
     public virtual void OnTriggerExit(UnityEngine.Collider collision) {
-        if ((((((UnityEngine.Object)(collision.gameObject)).name == "Glava" || ((UnityEngine.Object)(collision.gameObject)).name == "NogePodaljsek") || ((UnityEngine.Object)(collision.gameObject)).name == "Skatla") || ((UnityEngine.Object)(collision.gameObject)).name == "SpicastaKrogla") || ((UnityEngine.Object)(collision.gameObject)).name == "SpicastaKroglaTop") {
+        if ((((collision.gameObject.name == "Glava" || collision.gameObject.name == "NogePodaljsek") || collision.gameObject.name == "Skatla") || collision.gameObject.name == "SpicastaKrogla") || collision.gameObject.name == "SpicastaKroglaTop") {
             this.stevecStiskov -= 1;
-            if (((UnityEngine.Object)(collision.gameObject)).name == "NogePodaljsek") {
+            if (collision.gameObject.name == "NogePodaljsek") {
                 this.kGlobalneSpremenljivke.naStikalu = false;
             }
             // The switch is released only when the last tracked object leaves. A missed Enter
