@@ -105,8 +105,7 @@ public class AudioKontroler : MonoBehaviour {
 	}
 	
 	public virtual void Predvajaj(int pZvok){
-		bool da = true;
-		if(mBlokirano == da)
+		if(mBlokirano)
 			return;
 		
 		// Most effects are skipped while already playing, so rapid repeats do not stack.
@@ -171,10 +170,8 @@ public class AudioKontroler : MonoBehaviour {
 	}
 	
 	public virtual void Blokiraj(bool pBlokiraj){
-		bool da = true;
-		
 		mBlokirano = pBlokiraj;
-		if(pBlokiraj == da){
+		if(pBlokiraj){
 		}
 	}
 	

@@ -14,8 +14,6 @@ public class Back : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void Update () {
-		bool da = true;
-		
 		// Ray uses the mouse position, which Unity also updates from the first touch.
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit = new RaycastHit();
@@ -31,7 +29,7 @@ public class Back : MonoBehaviour {
 		
 		// Release is detected when all fingers lift after a press on this button, and only then
 		// does the fade back start.
-		if(Input.touchCount == 0 && upDown == da){
+		if(Input.touchCount == 0 && upDown){
 			upDown = false;
 			Color spuscen = renderer.material.color;
 			spuscen.a = 1.0f;

@@ -30,12 +30,11 @@ public class DeckLevoDesno : MonoBehaviour
 	/// </summary>
 	private void PreverjajStanjeStikala()
 	{
-		bool x = true;
 		if (nehajPreverjat)
 		{
 			return;
 		}
-		if (kStikaloSkripta.stanjeStikala == x)
+		if (kStikaloSkripta.stanjeStikala)
 		{
 			nehajPreverjat = true;
 			kDeckLevo.animation.Play();

@@ -31,15 +31,14 @@ public class DeckLevoDesno62 : MonoBehaviour
 	/// </summary>
 	private void PreverjajStanjeStikala()
 	{
-		bool x = true;
-		if (kStikaloSkripta.stanjeStikala == x)
+		if (kStikaloSkripta.stanjeStikala)
 		{
 			if (!odprto)
 			{
 				animation.Play("bat62");
 			}
 		}
-		else if (odprto == x)
+		else if (odprto)
 		{
 			animation.Play("bat62nazaj");
 		}

@@ -27,12 +27,10 @@ public class DeckLevoZgoraj : MonoBehaviour {
 	/// for good.
 	/// </summary>
 	private void PreverjajStanjeStikala(){
-		bool da = true;
-		
 		if(nehajPreverjat)
 			return;
 		
-		if(kStikaloSkripta.stanjeStikala == da  && originalnoStanje == true && !izvajanje){
+		if(kStikaloSkripta.stanjeStikala && originalnoStanje == true && !izvajanje){
 			nehajPreverjat=true;
 			izvajanje=true;
 			animation.Play();

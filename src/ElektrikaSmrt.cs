@@ -27,7 +27,6 @@ public class ElektrikaSmrt : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool x = true;
 		// A switched-off beam cannot kill.
 		if (!kZunaj.enabled)
 		{
@@ -41,10 +40,10 @@ public class ElektrikaSmrt : MonoBehaviour
 		{
 			if (hit.collider.gameObject.name == "Glava" || hit.collider.gameObject.name == "GlavaOkvir" || hit.collider.gameObject.name == "Noge")
 			{
-				if (kGlobalneSpremenljivke.jePavza != x)
+				if (!kGlobalneSpremenljivke.jePavza)
 				{
 					// The mrtev check makes the death sequence run once per life.
-					if (kGlobalneSpremenljivke.mrtev != x)
+					if (!kGlobalneSpremenljivke.mrtev)
 					{
 						kAudio.Predvajaj(kAudio.SMRT);
 						kGlobalneSpremenljivke.mrtev = true;

@@ -24,7 +24,6 @@ public class ElektrikaSmrt56 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool x = true;
 		// The emitter's renderer is looked up every frame. A beam that is off means no death from
 		// either cast.
 		if (!((LineRenderer)transform.parent.FindChild("OddajnikE").FindChild("Zunaj").GetComponent(typeof(LineRenderer))).enabled)
@@ -38,9 +37,9 @@ public class ElektrikaSmrt56 : MonoBehaviour
 		{
 			if (hit.collider.gameObject.name == "Glava" || hit.collider.gameObject.name == "GlavaOkvir" || hit.collider.gameObject.name == "Noge")
 			{
-				if (kGlobalneSpremenljivke.jePavza != x)
+				if (!kGlobalneSpremenljivke.jePavza)
 				{
-					if (kGlobalneSpremenljivke.mrtev != x)
+					if (!kGlobalneSpremenljivke.mrtev)
 					{
 						kAudio.Predvajaj(kAudio.SMRT);
 						kGlobalneSpremenljivke.mrtev = true;
@@ -99,11 +98,11 @@ public class ElektrikaSmrt56 : MonoBehaviour
 		{
 			if (hit2.collider.gameObject.name == "Glava" || hit2.collider.gameObject.name == "GlavaOkvir" || hit2.collider.gameObject.name == "Noge")
 			{
-				if (kGlobalneSpremenljivke.jePavza != x)
+				if (!kGlobalneSpremenljivke.jePavza)
 				{
 					// mrtev was already set if the forward cast killed, so the death cannot repeat
 					// in the same frame.
-					if (kGlobalneSpremenljivke.mrtev != x)
+					if (!kGlobalneSpremenljivke.mrtev)
 					{
 						kAudio.Predvajaj(kAudio.SMRT);
 						kGlobalneSpremenljivke.mrtev = true;

@@ -24,7 +24,6 @@ public class ElektrikaSmrtBrezAnimacije : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool tocno = true;
 		RaycastHit hit = new RaycastHit();
 		int layerMask = 1 << 19;
 		
@@ -33,7 +32,7 @@ public class ElektrikaSmrtBrezAnimacije : MonoBehaviour {
 			if(hit.collider.gameObject.name == "Glava" || hit.collider.gameObject.name == "GlavaOkvir" || hit.collider.gameObject.name == "Noge" )
 			{
 				// Death runs once; while paused or already dead the hit is ignored.
-				if(kGlobalneSpremenljivke.jePavza == tocno || kGlobalneSpremenljivke.mrtev == tocno)
+				if(kGlobalneSpremenljivke.jePavza || kGlobalneSpremenljivke.mrtev)
 					return;
 				kAudio.Predvajaj(kAudio.SMRT);
 				

@@ -32,7 +32,6 @@ public class ElektrikaSmrtBrezAnimacijeStikalo : MonoBehaviour {
 	void Update () {
 	// Runs before the linecast so a switch pressed this frame already disarms the beam.
 	PreverjajStanjeStikala();
-		bool tocno = true;
 		RaycastHit hit = new RaycastHit();
 		int layerMask = 1 << 19;
 		
@@ -40,12 +39,12 @@ public class ElektrikaSmrtBrezAnimacijeStikalo : MonoBehaviour {
 		{
 
 			// Tested before the name check, so a disarmed beam ignores every hit.
-			if(stikaloPritisnjeno == tocno)
+			if(stikaloPritisnjeno)
 				return;
 			if(hit.collider.gameObject.name == "Glava" || hit.collider.gameObject.name == "GlavaOkvir" || hit.collider.gameObject.name == "Noge" )
 			{
 				// Death runs once; while paused or already dead the hit is ignored.
-				if(kGlobalneSpremenljivke.jePavza == tocno || kGlobalneSpremenljivke.mrtev == tocno)
+				if(kGlobalneSpremenljivke.jePavza || kGlobalneSpremenljivke.mrtev)
 					return;
 				kAudio.Predvajaj(kAudio.SMRT);
 				
@@ -96,8 +95,7 @@ public class ElektrikaSmrtBrezAnimacijeStikalo : MonoBehaviour {
 	/// </summary>
 	void PreverjajStanjeStikala()
 	{
-		bool tocno = true;
-		if(kStikaloSkripta.stanjeStikala == tocno)
+		if(kStikaloSkripta.stanjeStikala)
 			stikaloPritisnjeno = true;
 			
 	

@@ -22,7 +22,6 @@ public class Facebook : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool x = true;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		if (Input.touchCount > 0)
@@ -43,7 +42,7 @@ public class Facebook : MonoBehaviour
 		// upDown is cleared before the page opens, so one press opens it only once.
 		if (Input.touchCount == 0)
 		{
-			if (upDown == x)
+			if (upDown)
 			{
 				upDown = false;
 				float alpha2 = 1f;

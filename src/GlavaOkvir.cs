@@ -43,7 +43,6 @@ public class GlavaOkvir : MonoBehaviour {
 	}
 	void OnCollisionExit(Collision collision)
 	{
-		var tocno = true;
 		// The inner if is the body of this one: both must hold.
 		if(	
 		collision.gameObject.name == "Opeka" ||
@@ -57,7 +56,7 @@ public class GlavaOkvir : MonoBehaviour {
 		collision.gameObject.name == "Dvigalo"
 		)
 		
-		if(!kGlobalneSpremenljivke.dovoljenjeRotacije && kGlobalneSpremenljivke.dovoliUstavlanjePoRotaciji == tocno)
+		if(!kGlobalneSpremenljivke.dovoljenjeRotacije && kGlobalneSpremenljivke.dovoliUstavlanjePoRotaciji)
 		{
 			// Leaving any listed surface except Skatla stops the head, frame and legs at any point
 			// in the window. For Skatla this only happens in the first 27 frames.

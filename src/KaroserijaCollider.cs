@@ -8,8 +8,7 @@ public class KaroserijaCollider : MonoBehaviour {
 	/// is frozen otherwise.
 	/// </summary>
 	void Update () {
-	var tocno = true;
-	if(kGlobalneSpremenljivke.naRocici == tocno && kGlobalneSpremenljivke.naVozicku == tocno)
+	if(kGlobalneSpremenljivke.naRocici && kGlobalneSpremenljivke.naVozicku)
 		transform.parent.gameObject.rigidbody.constraints =  RigidbodyConstraints.FreezeRotation | RigidbodyConstraints.FreezePositionY | RigidbodyConstraints.FreezePositionZ ;
 		else
 		transform.parent.gameObject.rigidbody.constraints = RigidbodyConstraints.FreezeAll ;

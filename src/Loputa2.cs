@@ -27,9 +27,7 @@ public class Loputa2 : MonoBehaviour {
 	/// until the animation event KonecAnimacije clears izvajanje.
 	/// </summary>
 	private void PreverjajStanjeStikala(){
-		bool da = true;
-		
-		if(kStikaloSkripta.stanjeStikala == da && originalnoStanje == true && !izvajanje){
+		if(kStikaloSkripta.stanjeStikala && originalnoStanje == true && !izvajanje){
 			izvajanje=true;
 			animation.Play("loputa2Odpri");
 			originalnoStanje = false;

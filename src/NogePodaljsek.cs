@@ -37,7 +37,6 @@ public class NogePodaljsek : MonoBehaviour
 
     public virtual void OnTriggerEnter (Collider collision)
     {
-        bool flag = true;
         collidingStari = colliding;
         colliding++;
         // Records the lift contact for the legs. This is separate from naDvigalu, which the block
@@ -95,7 +94,7 @@ public class NogePodaljsek : MonoBehaviour
             _kSkatla = (Skatla) collision.gameObject.GetComponent("Skatla");
             // Standing on a box counts as being on the lift only when that box reports
             // jeNaDvigalu.
-            if (_kSkatla.jeNaDvigalu == flag)
+            if (_kSkatla.jeNaDvigalu)
                 _kGlobalneSpremenljivke.naDvigalu = true;
         }
         else if (collision.gameObject.name == "Dvigalo")

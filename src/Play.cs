@@ -22,7 +22,6 @@ public class Play : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		bool x = true;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		if (Input.touchCount > 0)
@@ -42,7 +41,7 @@ public class Play : MonoBehaviour
 		}
 		if (Input.touchCount == 0)
 		{
-			if (upDown == x)
+			if (upDown)
 			{
 				upDown = false;
 				float alpha2 = 1f;

@@ -18,7 +18,6 @@ public class QuitGame : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool x = true;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		if (Input.touchCount > 0)
@@ -40,7 +39,7 @@ public class QuitGame : MonoBehaviour
 		// that has no touches.
 		if (Input.touchCount == 0)
 		{
-			if (upDown == x)
+			if (upDown)
 			{
 				Application.Quit();
 			}

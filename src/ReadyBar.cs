@@ -36,7 +36,6 @@ public class ReadyBar : MonoBehaviour
     /// </summary>
     public virtual void VmesniCheck ()
     {
-        bool flag = true;
         if (Mathf.Abs(_kGlava.rigidbody.velocity.x) < 1.0 && Mathf.Abs(_kGlava.rigidbody.velocity.y) < 1.0)
         {
             animation.Stop();
@@ -44,7 +43,7 @@ public class ReadyBar : MonoBehaviour
             DovoliHojo();
             DovoliRotacijo();
         }
-        if (_kGlobalneSpremenljivke.nogeNaDvigalu != flag)
+        if (!_kGlobalneSpremenljivke.nogeNaDvigalu)
             return;
         animation.Stop();
         animation.Play("NapolniB");

@@ -33,11 +33,10 @@ public class Rocica2 : MonoBehaviour
 
     public virtual void OnTriggerEnter (Collider other)
     {
-        bool flag = true;
         // Head contact frees the parent only while a button is held.
         if (other.gameObject.name == "Glava" || other.gameObject.name == "GlavaOkvir")
         {
-            if (_kGlobalneSpremenljivke.pritisnjenDesni == flag || _kGlobalneSpremenljivke.pritisnjenLevi == flag)
+            if (_kGlobalneSpremenljivke.pritisnjenDesni || _kGlobalneSpremenljivke.pritisnjenLevi)
             {
                 jeGlava = true;
                 transform.parent.rigidbody.isKinematic = false;
@@ -53,10 +52,9 @@ public class Rocica2 : MonoBehaviour
 
     public virtual void OnTriggerStay (Collider other)
     {
-        bool flag = true;
         if (other.gameObject.name == "Glava" || other.gameObject.name == "GlavaOkvir")
         {
-            if (_kGlobalneSpremenljivke.pritisnjenDesni == flag || _kGlobalneSpremenljivke.pritisnjenLevi == flag)
+            if (_kGlobalneSpremenljivke.pritisnjenDesni || _kGlobalneSpremenljivke.pritisnjenLevi)
             {
                 jeGlava = true;
                 transform.parent.rigidbody.isKinematic = false;

@@ -23,7 +23,6 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
     public virtual void Update() {
     }
     public virtual void OnTriggerEnter(UnityEngine.Collider other) {
-        bool resnica = true;
         // A crate entering the door stops the door animation so the door does not close through
         // the crate.
         if (other.gameObject.name == "Skatla") {
@@ -34,10 +33,10 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
         if ((other.gameObject.name == "Glava" || other.gameObject.name == "Noge") || other.gameObject.name == "GlavaOkvir") {
             // Touching the door while it is open or opening is harmless; only the closing clip
             // "zapriDuri" kills.
-            if (this.transform.parent.parent.animation.IsPlaying("zapriDuri") == resnica) {
+            if (this.transform.parent.parent.animation.IsPlaying("zapriDuri")) {
                 // While paused nothing happens, and because the whole routine is skipped the
                 // player can die on the first unpaused frame.
-                if (this.kGlobalneSpremenljivke.jePavza == resnica) {
+                if (this.kGlobalneSpremenljivke.jePavza) {
                     return ;
                 }
                 this.kAudio.Predvajaj(this.kAudio.SMRT);
@@ -91,10 +90,9 @@ public class SpicVrata : UnityEngine.MonoBehaviour {
     /// closing starts. Changes to one copy must be made to the other.
     /// </summary>
     public virtual void OnTriggerStay(UnityEngine.Collider other) {
-        bool resnica = true;
         if ((other.gameObject.name == "Glava" || other.gameObject.name == "Noge") || other.gameObject.name == "GlavaOkvir") {
-            if (this.transform.parent.parent.animation.IsPlaying("zapriDuri") == resnica) {
-                if (this.kGlobalneSpremenljivke.jePavza == resnica) {
+            if (this.transform.parent.parent.animation.IsPlaying("zapriDuri")) {
+                if (this.kGlobalneSpremenljivke.jePavza) {
                     return ;
                 }
                 this.kAudio.Predvajaj(this.kAudio.SMRT);

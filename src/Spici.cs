@@ -21,13 +21,12 @@ public class Spici : UnityEngine.MonoBehaviour {
     public virtual void Update() {
     }
     public virtual void OnTriggerStay(UnityEngine.Collider other) {
-        bool resnica = true;
         // The legs are matched as "NogePodaljsek" here, unlike the door, which matches "Noge".
         if ((other.gameObject.name == "Glava" || other.gameObject.name == "NogePodaljsek") || other.gameObject.name == "GlavaOkvir") {
             // Pause always blocks death. Rotation or dovoljenjeSmrti being false block it only for
             // ordinary spikes. Objects named "SpicPremikanje" or "SpicastaKroglaCollider" kill
             // even then.
-            if ((this.kGlobalneSpremenljivke.jePavza == resnica) || ((this.kGlobalneSpremenljivke.trenutnoSeVrti == resnica && this.gameObject.name != "SpicPremikanje") && (this.gameObject.name != "SpicastaKroglaCollider")) || (!this.kGlobalneSpremenljivke.dovoljenjeSmrti && this.gameObject.name != "SpicPremikanje") && (this.gameObject.name != "SpicastaKroglaCollider")) {
+            if ((this.kGlobalneSpremenljivke.jePavza) || ((this.kGlobalneSpremenljivke.trenutnoSeVrti && this.gameObject.name != "SpicPremikanje") && (this.gameObject.name != "SpicastaKroglaCollider")) || (!this.kGlobalneSpremenljivke.dovoljenjeSmrti && this.gameObject.name != "SpicPremikanje") && (this.gameObject.name != "SpicastaKroglaCollider")) {
                 return ;
             }
             this.kAudio.Predvajaj(this.kAudio.SMRT);

@@ -13,8 +13,7 @@ public class StikaloChecker : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
         }
     }
 }

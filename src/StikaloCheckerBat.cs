@@ -14,8 +14,7 @@ public class StikaloCheckerBat : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
             if (this.animation.isPlaying == false) {
                 this.animation.Play();
             }

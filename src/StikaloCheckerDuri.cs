@@ -15,8 +15,7 @@ public class StikaloCheckerDuri : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
             // Waiting for isPlaying to be false lets the opening finish before it can close, and
             // the reverse. odprto stops the same clip from restarting.
             if (this.odprto == false && this.animation.isPlaying == false) {
@@ -26,7 +25,7 @@ public class StikaloCheckerDuri : UnityEngine.MonoBehaviour {
             }
         }
         else {
-            if (this.odprto == resnica && this.animation.isPlaying == false) {
+            if (this.odprto && this.animation.isPlaying == false) {
                 // Playing "zapriDuri" is what makes SpicVrata lethal during the close.
                 this.animation.Play("zapriDuri");
                 this.odprto = false;

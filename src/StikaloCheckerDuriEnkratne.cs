@@ -15,9 +15,8 @@ public class StikaloCheckerDuriEnkratne : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
         // odprto is never reset, so the door opens once per scene load.
-        if ((this.kStikaloSkripta.stanjeStikala == resnica && this.odprto == false) && this.animation.isPlaying == false) {
+        if ((this.kStikaloSkripta.stanjeStikala && this.odprto == false) && this.animation.isPlaying == false) {
             this.animation.Play("odpriDuri");
             this.odprto = true;
             this.kAudio.Predvajaj(this.kAudio.VRATA_ON);

@@ -16,8 +16,7 @@ public class StikaloCheckerDuriPocasne : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
             // The close waits for the slow opening to finish, so a short press still runs the full
             // open and then the close.
             if (this.odprto == false && this.animation.isPlaying == false) {
@@ -27,7 +26,7 @@ public class StikaloCheckerDuriPocasne : UnityEngine.MonoBehaviour {
             }
         }
         else {
-            if (this.odprto == resnica && this.animation.isPlaying == false) {
+            if (this.odprto && this.animation.isPlaying == false) {
                 this.animation.Play("zapriDuri");
                 this.odprto = false;
                 this.kAudio.Predvajaj(this.kAudio.VRATA_OFF);

@@ -13,10 +13,9 @@ public class StikaloCheckerElektrika56 : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
         // Both line renderers, "Zunaj" and "Noter", under "OddajnikE" must exist, or FindChild
         // returns null and this throws every frame.
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
             ((UnityEngine.LineRenderer)(this.transform.FindChild("OddajnikE").FindChild("Zunaj").GetComponent(typeof(UnityEngine.LineRenderer)))).enabled = false;
             ((UnityEngine.LineRenderer)(this.transform.FindChild("OddajnikE").FindChild("Noter").GetComponent(typeof(UnityEngine.LineRenderer)))).enabled = false;
         }

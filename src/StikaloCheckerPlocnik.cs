@@ -14,8 +14,7 @@ public class StikaloCheckerPlocnik : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
             // The clip must already be playing. Speed only pauses and resumes it, so it never
             // starts the clip.
             this.animation[ImeAnimacije].speed = 1F;

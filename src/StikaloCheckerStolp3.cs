@@ -13,8 +13,7 @@ public class StikaloCheckerStolp3 : UnityEngine.MonoBehaviour {
         this.PreverjajStanjeStikala();
     }
     private void PreverjajStanjeStikala() {
-        bool resnica = true;
-        if (this.kStikaloSkripta.stanjeStikala == resnica) {
+        if (this.kStikaloSkripta.stanjeStikala) {
             if (this.greGor == false) {
                 this.greGor = true;
                 this.animation.Play();

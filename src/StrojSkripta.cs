@@ -37,11 +37,10 @@ public class StrojSkripta : MonoBehaviour {
 	
 	private void PreverjajStanjeStikala(){
 		
-		var true2 = true;
 		
 		// prejsna holds the switch state from the last frame. It fires only on the switch's rising
 		// edge, so holding the switch toggles just once.
-		if(kStikaloSkripta.stanjeStikala == true2 && prejsna == false){
+		if(kStikaloSkripta.stanjeStikala && prejsna == false){
 			prejsna = true;
 			if(animacijaIgra){
 				animacijaIgra = false;

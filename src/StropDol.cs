@@ -28,13 +28,12 @@ public class StropDol : MonoBehaviour {
 	
 	private void PreverjajStanjeStikala(){
 		
-		var true2 = true;
 		
 		if(nehajPreverjat){
 			return;
 		}
 		
-		if(kStikaloSkripta.stanjeStikala == true2){
+		if(kStikaloSkripta.stanjeStikala){
 			// Set before playing, so the animations are never restarted in later frames.
 			nehajPreverjat = true;
 			kStropJame.animation.Play();

@@ -56,8 +56,7 @@ public class UbijalskiOgenj : MonoBehaviour
     /// </summary>
     public virtual void PreveriSmrt()
     {
-        bool resnica = true;
-        if (vOgnju == resnica)
+        if (vOgnju)
         {
             stevec++;
             // Only steps 1 to 14 tint the head. Step 15 is death.
@@ -79,7 +78,7 @@ public class UbijalskiOgenj : MonoBehaviour
                 jeMrtev = true;
                 // While paused, jeMrtev is set but mrtev is not. The death sequence therefore
                 // retries on a later call after the pause ends.
-                if (kGlobalneSpremenljivke.jePavza == resnica)
+                if (kGlobalneSpremenljivke.jePavza)
                 {
                     return;
                 }

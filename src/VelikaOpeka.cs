@@ -27,9 +27,7 @@ public class VelikaOpeka : MonoBehaviour {
 	/// locks in place.
 	/// </summary>
 	private void PreverjajStanjeStikala(){
-		bool da = true;
-		
-		if(kStikaloSkripta.stanjeStikala == da && originalnoStanje == true && !izvajanje){
+		if(kStikaloSkripta.stanjeStikala && originalnoStanje == true && !izvajanje){
 			izvajanje=true;
 			animation.Play("velikaOpeka");
 			originalnoStanje = false;

@@ -41,14 +41,12 @@ public class VlkiTop : MonoBehaviour {
 	/// fires once after the ball reports NALODANA.
 	/// </summary>
 	private void PreverjajStanjeStikala(){
-		bool da = true;
-		
 		if(nehajPreverjat && kKrogla.NALODANA && !izstreljena){
 			animation.Play();
 			izstreljena = true;
 		}
 		
-		if(kStikaloSkripta.stanjeStikala == da && originalnoStanje == true && !izvajanje){
+		if(kStikaloSkripta.stanjeStikala && originalnoStanje == true && !izvajanje){
 			nehajPreverjat = true;
 			izvajanje=true;
 			kKroglaTop.animation.Play();

@@ -40,7 +40,6 @@ public class VsiChapteri : MonoBehaviour {
 	
 	public virtual void Update () {
 		
-		var isBeingPressed= true;
 		
 		var stTouchov = Input.touchCount;
 		var ray = new Ray();
@@ -76,7 +75,7 @@ public class VsiChapteri : MonoBehaviour {
 			
 			// Releases when no touch remains, wherever the finger lifted. If several buttons were
 			// pressed, each one calls NastaviIzbranChapter and the last one wins.
-			if( Input.touchCount==0 && upDown[i]==isBeingPressed  ){
+			if( Input.touchCount==0 && upDown[i]  ){
 				
 				upDown[i] = false;
 				Color teksture = poljeGumbov[i].renderer.material.color;

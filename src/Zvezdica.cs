@@ -29,7 +29,6 @@ public class Zvezdica : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(Collider other)
     {
-        bool resnica = true;
         if (pobrana)
         {
             return;
@@ -37,7 +36,7 @@ public class Zvezdica : MonoBehaviour
         if (other.gameObject.name == "Glava" || other.gameObject.name == "Klobuk")
         {
             // A star can be collected only while alive and while dovoljenjeSmrti is true.
-            if (!kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
+            if (!kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti)
             {
                 collider.enabled = false;
                 animation.Play("pobranBonus");

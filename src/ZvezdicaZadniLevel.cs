@@ -28,10 +28,9 @@ public class ZvezdicaZadniLevel : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        bool resnica = true;
         if (other.gameObject.name == "Glava" || other.gameObject.name == "Klobuk")
         {
-            if (!pobrana && !kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
+            if (!pobrana && !kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti)
             {
                 pobrana = true;
                 collider.enabled = false;
@@ -92,10 +91,9 @@ public class ZvezdicaZadniLevel : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(Collider other)
     {
-        bool resnica = true;
         if (other.gameObject.name == "Glava" || other.gameObject.name == "Klobuk")
         {
-            if (!pobrana && !kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti == resnica)
+            if (!pobrana && !kGlobalneSpremenljivke.mrtev && kGlobalneSpremenljivke.dovoljenjeSmrti)
             {
                 pobrana = true;
                 collider.enabled = false;

@@ -32,7 +32,6 @@ public class ZvokSwitch : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool x = true;
 		ZvokSwitch zvokSwitch = this;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
@@ -49,7 +48,7 @@ public class ZvokSwitch : MonoBehaviour
 		}
 		if (Input.touchCount == 0)
 		{
-			if (upDown == x)
+			if (upDown)
 			{
 				upDown = false;
 				zvokSwitch.preklopiZvocnik();
