@@ -17,11 +17,10 @@ public class Diamant : MonoBehaviour
 		kGlobalneSpremenljivke = (GlobalneSpremenljivke)GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
 		kAudio = (AudioKontroler)GameObject.Find("AudioKontroler").GetComponent("AudioKontroler");
 		kBaza = (Baza)GameObject.Find("Baza").GetComponent("Baza");
-		int newZ = 1;
 		// The glow's local z is forced to 1 on every start, whether or not the diamond stays
 		// active.
 		Vector3 pos = GameObject.Find("SijDiamanta").transform.localPosition;
-		pos.z = newZ;
+		pos.z = 1;
 		GameObject.Find("SijDiamanta").transform.localPosition = pos;
 		// The level slot is the scene index minus 2; scene 5 is slot 3, for example. A false
 		// answer hides the diamond for this run.

@@ -93,17 +93,14 @@ public class DovoljenjeRotacije : MonoBehaviour {
 					// Only linear velocity is cleared, so the angular impulse just added still
 					// spins the body.
 					ua.rigidbody.velocity = new Vector3(0, 0, 0);
-					int z = 0;
 					Quaternion rotacijaZ = ua.rigidbody.rotation;
-					rotacijaZ.z = z;
+					rotacijaZ.z = 0;
 					ua.rigidbody.rotation = rotacijaZ;
-					int x = 0;
 					Quaternion rotacijaX = ua.rigidbody.rotation;
-					rotacijaX.x = x;
+					rotacijaX.x = 0;
 					ua.rigidbody.rotation = rotacijaX;
-					int y = 0;
 					Quaternion rotacijaY = ua.rigidbody.rotation;
-					rotacijaY.y = y;
+					rotacijaY.y = 0;
 					ua.rigidbody.rotation = rotacijaY;
 				}
 			}
@@ -196,33 +193,29 @@ public class DovoljenjeRotacije : MonoBehaviour {
 	public virtual void  pravilnoZamakni (){
 		if(kGlobalneSpremenljivke.stanje == 1){
 			
-				float z = (kGlava.transform.position.y+5);
 				Vector3 k = kGlava.transform.position;
-				k.y = z;
+				k.y = k.y+5;
 				kGlava.transform.position = k;
 			
 		}
 		if(kGlobalneSpremenljivke.stanje == 2){
 			
-				float x = (kGlava.transform.position.x+5);
 				Vector3 k = kGlava.transform.position;
-				k.x = x;
+				k.x = k.x+5;
 				kGlava.transform.position = k;
 			
 		}
 		if(kGlobalneSpremenljivke.stanje == 3){
 			
-				float y = (kGlava.transform.position.y-5);
 				Vector3 k = kGlava.transform.position;
-				k.y = y;
+				k.y = k.y-5;
 				kGlava.transform.position = k;
 			
 		}
 		if(kGlobalneSpremenljivke.stanje == 4){
 			
-				float x = (kGlava.transform.position.x-5);
 				Vector3 k = kGlava.transform.position;
-				k.x = x;
+				k.x = k.x-5;
 				kGlava.transform.position = k;
 			
 		}

@@ -116,9 +116,8 @@ public class Elektrika : MonoBehaviour
 
 	public virtual void UstvarjajElektriko()
 	{
-		float newZ = TargetZ;
 		Vector3 pos1 = transform.position;
-		pos1.z = newZ;
+		pos1.z = TargetZ;
 		transform.position = pos1;
 		// There is one vertex per world unit between the ends, rounded; a distance of 12.4 gives
 		// 12 points.
@@ -146,9 +145,8 @@ public class Elektrika : MonoBehaviour
 
 	public virtual void UstvarjajLaser()
 	{
-		float newZ = TargetZ;
 		Vector3 pos1 = transform.position;
-		pos1.z = newZ;
+		pos1.z = TargetZ;
 		transform.position = pos1;
 		length = (int)Mathf.Round(Vector3.Distance(transform.position, target.position));
 		lineRenderer.SetVertexCount(2);

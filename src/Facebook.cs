@@ -32,9 +32,8 @@ public class Facebook : MonoBehaviour
 				{
 					upDown = true;
 					kAudio.Predvajaj(kAudio.GUMB);
-					float alpha = 0.8f;
 					Color col = renderer.material.color;
-					col.a = alpha;
+					col.a = 0.8f;
 					renderer.material.color = col;
 				}
 			}
@@ -45,9 +44,8 @@ public class Facebook : MonoBehaviour
 			if (upDown)
 			{
 				upDown = false;
-				float alpha2 = 1f;
 				Color col2 = renderer.material.color;
-				col2.a = alpha2;
+				col2.a = 1f;
 				renderer.material.color = col2;
 				Application.OpenURL("http://www.facebook.com/fenrerio?fref=ts");
 			}

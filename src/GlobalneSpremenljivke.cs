@@ -73,10 +73,9 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		// object named "Glava" or GameObject.Find returns null and the access throws.
 		if(Application.loadedLevel != 24 && Application.loadedLevel != 54 && Application.loadedLevel != 56)
 		{
-			float comScale = 54;
 			Vector3 tempScale;
 			tempScale = GameObject.Find("Glava").transform.localScale;
-			tempScale.y = comScale;
+			tempScale.y = 54;
 			GameObject.Find("Glava").transform.localScale = tempScale;
 		}
 

@@ -4,11 +4,9 @@ public class Inicializacija : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		int vidno = 255;
 		Color barva =
 		UnityEngine.GameObject.Find("Ozadje").renderer.material.color;
-		barva.a =
-		vidno;
+		barva.a = 255;
 		UnityEngine.GameObject.Find("Ozadje").renderer.material.color = barva;
 		
 		

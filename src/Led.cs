@@ -49,21 +49,17 @@ public class Led : MonoBehaviour
             transform.Find("Koscek2").collider.enabled = false;
             transform.Find("Koscek3").collider.enabled = false;
             transform.Find("Koscek4").collider.enabled = false;
-            float z = 9.5f;
             Vector3 position = transform.Find("Koscek1").transform.position;
-            position.z = z;
+            position.z = 9.5f;
             transform.Find("Koscek1").transform.position = position;
-            float y = 9.5f;
             Vector3 position2 = transform.Find("Koscek2").transform.position;
-            position2.z = y;
+            position2.z = 9.5f;
             transform.Find("Koscek2").transform.position = position2;
-            float x = 9.5f;
             Vector3 position3 = transform.Find("Koscek3").transform.position;
-            position3.z = x;
+            position3.z = 9.5f;
             transform.Find("Koscek3").transform.position = position3;
-            float z2 = 9.5f;
             Vector3 position4 = transform.Find("Koscek4").transform.position;
-            position4.z = z2;
+            position4.z = 9.5f;
             transform.Find("Koscek4").transform.position = position4;
             transform.parent.renderer.enabled = false;
             transform.Find("Koscek1").rigidbody.useGravity = true;
@@ -87,9 +83,8 @@ public class Led : MonoBehaviour
         // block nor reset stevec.
         if (jeOgenj == true)
         {
-            float a = transform.parent.renderer.material.color.a - 0.3f;
             Color color = transform.parent.renderer.material.color;
-            color.a = a;
+            color.a = color.a - 0.3f;
             transform.parent.renderer.material.color = color;
             stevec++;
         }

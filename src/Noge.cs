@@ -57,67 +57,51 @@ public class Noge : MonoBehaviour
         _stevec++;
         if (_stevec == 1)
         {
-            float y = _t1;
             Vector2 mainTextureOffset = renderer.material.mainTextureOffset;
-            var y2 = y;
-            mainTextureOffset.y = y2;
-            Vector2 vector= renderer.material.mainTextureOffset = mainTextureOffset;
+            mainTextureOffset.y = _t1;
+            renderer.material.mainTextureOffset = mainTextureOffset;
         }
         if (_stevec == 2)
         {
-            float y3 = _t2;
             Vector2 mainTextureOffset2 = renderer.material.mainTextureOffset;
-            var y4 = y3;
-            mainTextureOffset2.y = y4;
-            Vector2 vector2 = renderer.material.mainTextureOffset = mainTextureOffset2;
+            mainTextureOffset2.y = _t2;
+            renderer.material.mainTextureOffset = mainTextureOffset2;
         }
         if (_stevec == 3)
         {
-            float y5 = _t3;
             Vector2 mainTextureOffset3 = renderer.material.mainTextureOffset;
-            var y6 = y5;
-            mainTextureOffset3.y = y6;
-            Vector2 vector3 = renderer.material.mainTextureOffset = mainTextureOffset3;
+            mainTextureOffset3.y = _t3;
+            renderer.material.mainTextureOffset = mainTextureOffset3;
         }
         if (_stevec == 4)
         {
-            float y7 = _t4;
             Vector2 mainTextureOffset4 = renderer.material.mainTextureOffset;
-            var y8 = y7;
-            mainTextureOffset4.y = y8;
-            Vector2 vector4 = renderer.material.mainTextureOffset = mainTextureOffset4;
+            mainTextureOffset4.y = _t4;
+            renderer.material.mainTextureOffset = mainTextureOffset4;
         }
         if (_stevec == 5)
         {
-            float y9 = _t5;
             Vector2 mainTextureOffset5 = renderer.material.mainTextureOffset;
-            var y10 = y9;
-            mainTextureOffset5.y = y10;
-            Vector2 vector5 = renderer.material.mainTextureOffset = mainTextureOffset5;
+            mainTextureOffset5.y = _t5;
+            renderer.material.mainTextureOffset = mainTextureOffset5;
         }
         if (_stevec == 6)
         {
-            float y11 = _t6;
             Vector2 mainTextureOffset6 = renderer.material.mainTextureOffset;
-            var y12 = y11;
-            mainTextureOffset6.y = y12;
-            Vector2 vector6 = renderer.material.mainTextureOffset = mainTextureOffset6;
+            mainTextureOffset6.y = _t6;
+            renderer.material.mainTextureOffset = mainTextureOffset6;
         }
         if (_stevec == 7)
         {
-            float y13 = _t7;
             Vector2 mainTextureOffset7 = renderer.material.mainTextureOffset;
-            var y14 = y13;
-            mainTextureOffset7.y = y14;
-            Vector2 vector7 = renderer.material.mainTextureOffset = mainTextureOffset7;
+            mainTextureOffset7.y = _t7;
+            renderer.material.mainTextureOffset = mainTextureOffset7;
         }
         if (_stevec == 8)
         {
-            float y15 = _t8;
             Vector2 mainTextureOffset8 = renderer.material.mainTextureOffset;
-            var y16 = y15;
-            mainTextureOffset8.y = y16;
-            Vector2 vector8 = renderer.material.mainTextureOffset = mainTextureOffset8;
+            mainTextureOffset8.y = _t8;
+            renderer.material.mainTextureOffset = mainTextureOffset8;
         }
         // After frame 8 the counter wraps to 1, so the next step shows _t2 again. A value of 9
         // (left at 8 by korakLevo, then incremented) matches no branch and only wraps.
@@ -133,67 +117,51 @@ public class Noge : MonoBehaviour
         _stevec--;
         if (_stevec == 1)
         {
-            float y = _t1;
             Vector2 mainTextureOffset = renderer.material.mainTextureOffset;
-            var y2 = y;
-            mainTextureOffset.y = y2;
-            Vector2 vector = renderer.material.mainTextureOffset = mainTextureOffset;
+            mainTextureOffset.y = _t1;
+            renderer.material.mainTextureOffset = mainTextureOffset;
         }
         if (_stevec == 2)
         {
-            float y3 = _t2;
             Vector2 mainTextureOffset2 = renderer.material.mainTextureOffset;
-            var y4 = y3;
-            mainTextureOffset2.y = y4;
-            Vector2 vector2 = renderer.material.mainTextureOffset = mainTextureOffset2;
+            mainTextureOffset2.y = _t2;
+            renderer.material.mainTextureOffset = mainTextureOffset2;
         }
         if (_stevec == 3)
         {
-            float y5 = _t3;
             Vector2 mainTextureOffset3 = renderer.material.mainTextureOffset;
-            var y6 = y5;
-            mainTextureOffset3.y = y6;
-            Vector2 vector3 = renderer.material.mainTextureOffset = mainTextureOffset3;
+            mainTextureOffset3.y = _t3;
+            renderer.material.mainTextureOffset = mainTextureOffset3;
         }
         if (_stevec == 4)
         {
-            float y7 = _t4;
             Vector2 mainTextureOffset4 = renderer.material.mainTextureOffset;
-            var y8 = y7;
-            mainTextureOffset4.y = y8;
-            Vector2 vector4 = renderer.material.mainTextureOffset = mainTextureOffset4;
+            mainTextureOffset4.y = _t4;
+            renderer.material.mainTextureOffset = mainTextureOffset4;
         }
         if (_stevec == 5)
         {
-            float y9 = _t5;
             Vector2 mainTextureOffset5 = renderer.material.mainTextureOffset;
-            var y10 = y9;
-            mainTextureOffset5.y = y10;
-            Vector2 vector5 = renderer.material.mainTextureOffset = mainTextureOffset5;
+            mainTextureOffset5.y = _t5;
+            renderer.material.mainTextureOffset = mainTextureOffset5;
         }
         if (_stevec == 6)
         {
-            float y11 = _t6;
             Vector2 mainTextureOffset6 = renderer.material.mainTextureOffset;
-            var y12 = y11;
-            mainTextureOffset6.y = y12;
-            Vector2 vector6 = renderer.material.mainTextureOffset = mainTextureOffset6;
+            mainTextureOffset6.y = _t6;
+            renderer.material.mainTextureOffset = mainTextureOffset6;
         }
         if (_stevec == 7)
         {
-            float y13 = _t7;
             Vector2 mainTextureOffset7 = renderer.material.mainTextureOffset;
-            var y14 = y13;
-            mainTextureOffset7.y = y14;
-            Vector2 vector7 = renderer.material.mainTextureOffset = mainTextureOffset7;
+            mainTextureOffset7.y = _t7;
+            renderer.material.mainTextureOffset = mainTextureOffset7;
         }
         if (_stevec == 8)
         {
-            float y15 = _t8;
             Vector2 mainTextureOffset8 = renderer.material.mainTextureOffset;
-            var y16 = y15;
-            mainTextureOffset8.y = y16;
-            Vector2 vector8 = renderer.material.mainTextureOffset = mainTextureOffset8;
+            mainTextureOffset8.y = _t8;
+            renderer.material.mainTextureOffset = mainTextureOffset8;
         }
         // Reaching 1 (or 0 from the initial value) jumps back to 8. Frame _t8 is then shown on the
         // next call's 7 → no, 8 is set without showing a frame.
@@ -205,11 +173,9 @@ public class Noge : MonoBehaviour
     /// </summary>
     public virtual void korakSkok ()
     {
-        int y = 0;
         Vector2 mainTextureOffset = renderer.material.mainTextureOffset;
-        float y2 = y;
-        mainTextureOffset.y = y2;
-        Vector2 vector= renderer.material.mainTextureOffset = mainTextureOffset;
+        mainTextureOffset.y = 0;
+        renderer.material.mainTextureOffset = mainTextureOffset;
     }
 
     /// <summary>
@@ -217,10 +183,8 @@ public class Noge : MonoBehaviour
     /// </summary>
     public virtual void korakStop ()
     {
-        float y = _t1;
         Vector2 mainTextureOffset = renderer.material.mainTextureOffset;
-        var y2 = y;
-        mainTextureOffset.y = y2;
-        Vector2 vector= renderer.material.mainTextureOffset = mainTextureOffset;
+        mainTextureOffset.y = _t1;
+        renderer.material.mainTextureOffset = mainTextureOffset;
     }
 }

@@ -61,26 +61,18 @@ public class NogePodaljsek : MonoBehaviour
                 _kGlava.rigidbody.angularVelocity = new Vector3(0, 0, 0);
                 _kNogePodaljsek.rigidbody.velocity = new Vector3(0, 0, 0);
                 _kNogePodaljsek.rigidbody.angularVelocity = new Vector3(0, 0, 0);
-                int x = 0;
                 Vector3 velocity = _kNoge.rigidbody.velocity;
-                float x2 = x;
-                velocity.x = x2;
-                Vector3 velocity2 = _kNoge.rigidbody.velocity = velocity;
-                int x3 = 0;
+                velocity.x = 0;
+                _kNoge.rigidbody.velocity = velocity;
                 Vector3 velocity3 = _kGlava.rigidbody.velocity;
-                float x4 = x3;
-                velocity3.x = x4;
-                Vector3 velocity4 = _kGlava.rigidbody.velocity = velocity3;
-                int y = 0;
+                velocity3.x = 0;
+                _kGlava.rigidbody.velocity = velocity3;
                 Vector3 velocity5 = _kNoge.rigidbody.velocity;
-                float y2 = y;
-                velocity5.y = y2;
-                Vector3 velocity6 = _kNoge.rigidbody.velocity = velocity5;
-                int y3 = 0;
+                velocity5.y = 0;
+                _kNoge.rigidbody.velocity = velocity5;
                 Vector3 velocity7 = _kGlava.rigidbody.velocity;
-                float y4 = y3;
-                velocity7.y = y4;
-                Vector3 velocity8 = _kGlava.rigidbody.velocity = velocity7;
+                velocity7.y = 0;
+                _kGlava.rigidbody.velocity = velocity7;
                 // Any stopping contact except the head clears naDvigalu, including the lift
                 // itself.
                 if (collision.gameObject.name != "Glava")

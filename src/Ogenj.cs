@@ -25,46 +25,34 @@ public class Ogenj : MonoBehaviour
             // copy must be assigned back.
             if (particleAnimator.force.y != 200)
             {
-                int y = 200;
                 Vector3 force = particleAnimator.force;
-                float y2 = y;
-                force.y = y2;
-                Vector3 vector= particleAnimator.force = force;
-                int x = 0;
+                force.y = 200;
+                particleAnimator.force = force;
                 Vector3 force2 = particleAnimator.force;
-                float x2 = x;
-                force2.x = x2;
-                Vector3 vector2 = particleAnimator.force = force2;
+                force2.x = 0;
+                particleAnimator.force = force2;
             }
         }
         // Only x is compared here, so a force of (200, y) is not rewritten.
         if (_kGlobalneSpremenljivke.stanje == 2 && particleAnimator.force.x != 200)
         {
-            int y3 = 0;
             Vector3 force3 = particleAnimator.force;
-            float y4 = y3;
-            force3.y = y4;
-            Vector3 vector3 = particleAnimator.force = force3;
-            int x3 = 200;
+            force3.y = 0;
+            particleAnimator.force = force3;
             Vector3 force4 = particleAnimator.force;
-            float x4 = x3;
-            force4.x = x4;
-            Vector3 vector4 = particleAnimator.force = force4;
+            force4.x = 200;
+            particleAnimator.force = force4;
         }
         if (_kGlobalneSpremenljivke.stanje == 3)
         {
             if (particleAnimator.force.y != -200)
             {
-                int y5 = -200;
                 Vector3 force5 = particleAnimator.force;
-                float y6 = y5;
-                force5.y = y6;
-                Vector3 vector5 = particleAnimator.force = force5;
-                int x5 = 0;
+                force5.y = -200;
+                particleAnimator.force = force5;
                 Vector3 force6 = particleAnimator.force;
-                float x6 = x5;
-                force6.x = x6;
-                Vector3 vector6 = particleAnimator.force = force6;
+                force6.x = 0;
+                particleAnimator.force = force6;
             }
         }
         // Every state other than 4 ends here. State 4 writes y before x, and both are written.
@@ -72,15 +60,11 @@ public class Ogenj : MonoBehaviour
             return;
         if (particleAnimator.force.x == -200)
             return;
-        int y7 = 0;
         Vector3 force7 = particleAnimator.force;
-        float y8 = y7;
-        force7.y = y8;
-        Vector3 vector7 = particleAnimator.force = force7;
-        int x7 = -200;
+        force7.y = 0;
+        particleAnimator.force = force7;
         Vector3 force8 = particleAnimator.force;
-        float x8 = x7;
-        force8.x = x8;
-        Vector3 vector8 = particleAnimator.force = force8;
+        force8.x = -200;
+        particleAnimator.force = force8;
     }
 }

@@ -28,9 +28,8 @@ public class QuitGame : MonoBehaviour
 				{
 					upDown = true;
 					kAudio.Predvajaj(kAudio.GUMB);
-					float alpha = 0.8f;
 					Color col = renderer.material.color;
-					col.a = alpha;
+					col.a = 0.8f;
 					renderer.material.color = col;
 				}
 			}

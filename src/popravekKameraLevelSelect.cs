@@ -56,27 +56,24 @@ public class popravekKameraLevelSelect : MonoBehaviour
             // Board y is set to about minus the orthographic size, which keeps it against the
             // bottom edge of the view as the view grows.
             GameObject.Find("CameraSpodnja").camera.orthographicSize = 480;
-            int y = -481;
             Vector3 temp = GameObject.Find("Deska").transform.position;
-            temp.y = y;
+            temp.y = -481;
             GameObject.Find("Deska").transform.position = temp;
         }
 
         if (tipNaprave == 2)
         {
             GameObject.Find("CameraSpodnja").camera.orthographicSize = 520;
-            int y = -520;
             Vector3 temp = GameObject.Find("Deska").transform.position;
-            temp.y = y;
+            temp.y = -520;
             GameObject.Find("Deska").transform.position = temp;
         }
 
         if (tipNaprave == 3)
         {
             GameObject.Find("CameraSpodnja").camera.orthographicSize = 558;
-            int y = -558;
             Vector3 temp = GameObject.Find("Deska").transform.position;
-            temp.y = y;
+            temp.y = -558;
             GameObject.Find("Deska").transform.position = temp;
         }
 
@@ -84,27 +81,24 @@ public class popravekKameraLevelSelect : MonoBehaviour
         {
             // Class 4 reuses class 1 values, so 4:3 screens get the same view as 3:2.
             GameObject.Find("CameraSpodnja").camera.orthographicSize = 480;
-            int y = -481;
             Vector3 temp = GameObject.Find("Deska").transform.position;
-            temp.y = y;
+            temp.y = -481;
             GameObject.Find("Deska").transform.position = temp;
         }
 
         if (tipNaprave == 5)
         {
             GameObject.Find("CameraSpodnja").camera.orthographicSize = 490;
-            int y = -490;
             Vector3 temp = GameObject.Find("Deska").transform.position;
-            temp.y = y;
+            temp.y = -490;
             GameObject.Find("Deska").transform.position = temp;
         }
 
         if (tipNaprave == 6)
         {
             GameObject.Find("CameraSpodnja").camera.orthographicSize = 508;
-            int y = -508;
             Vector3 temp = GameObject.Find("Deska").transform.position;
-            temp.y = y;
+            temp.y = -508;
             GameObject.Find("Deska").transform.position = temp;
         }
 
