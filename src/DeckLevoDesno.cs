@@ -20,8 +20,7 @@ public class DeckLevoDesno : MonoBehaviour
 
 	public virtual void Update()
 	{
-		DeckLevoDesno deckLevoDesno = this;
-		deckLevoDesno.PreverjajStanjeStikala();
+		PreverjajStanjeStikala();
 	}
 
 	/// <summary>

@@ -21,8 +21,7 @@ public class DeckLevoDesno62 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		DeckLevoDesno62 deckLevoDesno = this;
-		deckLevoDesno.PreverjajStanjeStikala();
+		PreverjajStanjeStikala();
 	}
 
 	/// <summary>

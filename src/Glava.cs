@@ -62,7 +62,6 @@ public class Glava : MonoBehaviour {
 	}
 	public void NastaviNormalno()
 	{
-		float a;
 		Vector3 pozicija;
 		Vector2 zamik;
 
@@ -70,7 +69,6 @@ public class Glava : MonoBehaviour {
 // other value picks row 0.0 and X 0.07.
 if(kGlobalneSpremenljivke.smer == 0)
 		{
-		a = ludek;
 		pozicija = kBrki.transform.localPosition;
 		pozicija.x = 0.025f - 0.095f ; // + pomik v levo, - pomik v desno
 		kBrki.transform.localPosition = pozicija;
@@ -82,7 +80,6 @@ if(kGlobalneSpremenljivke.smer == 0)
 		}
 		else
 		{
-		a = ludek;
 		pozicija = kBrki.transform.localPosition;
 		pozicija.x = 0.07f;
 		kBrki.transform.localPosition = pozicija;
@@ -94,12 +91,12 @@ if(kGlobalneSpremenljivke.smer == 0)
 			
 		}
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = ludek;
 		renderer.material.mainTextureOffset = zamik;
 
 	}
 	public void NastaviZaprteOci()
-	{	var a = zaprteoci;
+	{
 		Vector2 zamik = renderer.material.mainTextureOffset;
 			if(kGlobalneSpremenljivke.smer == 0)
 		{
@@ -111,11 +108,11 @@ if(kGlobalneSpremenljivke.smer == 0)
 			}
 		renderer.material.mainTextureOffset = zamik;
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = zaprteoci;
 		renderer.material.mainTextureOffset = zamik;
 	}
 	public void NastaviJezen()
-	{	var a = jezen;
+	{
 		
 		Vector2 zamik = renderer.material.mainTextureOffset;
 			if(kGlobalneSpremenljivke.smer == 0)
@@ -129,7 +126,7 @@ if(kGlobalneSpremenljivke.smer == 0)
 			}
 		renderer.material.mainTextureOffset = zamik;
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = jezen;
 		renderer.material.mainTextureOffset = zamik;
 		
 		
@@ -142,13 +139,12 @@ if(kGlobalneSpremenljivke.smer == 0)
 	}
 	public void NastaviPrestrasen()
 	{
-			var a = prestrasen;
 		Vector2 zamik;
 		Vector3 pozicija;
 			if(kGlobalneSpremenljivke.smer == 0)
 		{
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = prestrasen;
 		
 		zamik.y = 0.5f;
 		renderer.material.mainTextureOffset = zamik;
@@ -159,7 +155,7 @@ if(kGlobalneSpremenljivke.smer == 0)
 		else
 		{
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = prestrasen;
 		
 		zamik.y = 0.0f;
 		renderer.material.mainTextureOffset = zamik;
@@ -175,13 +171,12 @@ if(kGlobalneSpremenljivke.smer == 0)
 	public void nastaviMrtev()
 	{	
 	kGlobalneSpremenljivke.mrtev = true;
-		var a = mrtev;
 		Vector2 zamik;
 		Vector3 pozicija;
 			if(kGlobalneSpremenljivke.smer == 0)
 		{
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = mrtev;
 		
 		zamik.y = 0.5f;
 		renderer.material.mainTextureOffset = zamik;
@@ -192,7 +187,7 @@ if(kGlobalneSpremenljivke.smer == 0)
 		else
 		{
 		zamik = renderer.material.mainTextureOffset;
-		zamik.x = a;
+		zamik.x = mrtev;
 		
 		zamik.y = 0.0f;
 		renderer.material.mainTextureOffset = zamik;

@@ -43,8 +43,7 @@ public class GumbDesno : MonoBehaviour {
 			
 			if(sprostiGumb== true){
 				sprostiGumb = false;
-				Texture2D teksturaToUse = teksturaRelease;
-				renderer.material.mainTexture = teksturaToUse;
+				renderer.material.mainTexture = teksturaRelease;
 			
 				kGlobalneSpremenljivke.jeSprosceno=true;
 				kGlobalneSpremenljivke.pritisnjenDesni=false;
@@ -107,9 +106,8 @@ public class GumbDesno : MonoBehaviour {
 						ID = i;
 					
 					
-						Texture2D teksturaToUse = teksturaPress;
-						if(renderer.material.mainTexture != teksturaToUse){
-							renderer.material.mainTexture = teksturaToUse;
+						if(renderer.material.mainTexture != teksturaPress){
+							renderer.material.mainTexture = teksturaPress;
 						}
 						
 						// Speed 200 along the walking axis: stanje 1 gives +x, 2 gives -y, 3 gives
@@ -151,9 +149,8 @@ public class GumbDesno : MonoBehaviour {
 					if((Input.touchCount-1)>=ID && ID > -1){
 					if(!(collider.Raycast(Camera.main.ScreenPointToRay(Input.GetTouch(ID).position), out hit, 100f))){
 						
-						Texture2D teksturaToUse = teksturaRelease;
-						if(renderer.material.mainTexture != teksturaToUse){
-							renderer.material.mainTexture = teksturaToUse;
+						if(renderer.material.mainTexture != teksturaRelease){
+							renderer.material.mainTexture = teksturaRelease;
 						}
 						
 						kGlobalneSpremenljivke.jeSprosceno=true;
@@ -165,9 +162,8 @@ public class GumbDesno : MonoBehaviour {
 				// held.
 				if(collider.Raycast(ray, out hit, 100f)){
 						
-						Texture2D teksturaToUse = teksturaRelease;
-						if(renderer.material.mainTexture != teksturaToUse){
-							renderer.material.mainTexture = teksturaToUse;
+						if(renderer.material.mainTexture != teksturaRelease){
+							renderer.material.mainTexture = teksturaRelease;
 						}
 						
 						kGlobalneSpremenljivke.jeSprosceno=true;

@@ -43,8 +43,7 @@ public class GumbLevo : MonoBehaviour {
 			
 			if(sprostiGumb== true){
 				sprostiGumb = false;
-				Texture2D teksturaToUse = teksturaRelease;
-				renderer.material.mainTexture = teksturaToUse;
+				renderer.material.mainTexture = teksturaRelease;
 				
 				kGlobalneSpremenljivke.jeSprosceno=true;
 				kGlobalneSpremenljivke.pritisnjenLevi=false;
@@ -111,9 +110,8 @@ public class GumbLevo : MonoBehaviour {
 						ID = i;
 						
 						
-						Texture2D teksturaToUse = teksturaPress;
-						if(renderer.material.mainTexture != teksturaToUse){
-							renderer.material.mainTexture = teksturaToUse;
+						if(renderer.material.mainTexture != teksturaPress){
+							renderer.material.mainTexture = teksturaPress;
 						}
 						
 						
@@ -155,9 +153,8 @@ public class GumbLevo : MonoBehaviour {
 					// the button, the button is released without stopping movement.
 					if((Input.touchCount-1)>=ID && ID > -1){
 					if(!(collider.Raycast(Camera.main.ScreenPointToRay(Input.GetTouch(ID).position), out hit, 100f))){						
-						Texture2D teksturaToUse = teksturaRelease;
-						if(renderer.material.mainTexture != teksturaToUse){
-							renderer.material.mainTexture = teksturaToUse;
+						if(renderer.material.mainTexture != teksturaRelease){
+							renderer.material.mainTexture = teksturaRelease;
 						}
 						
 						kGlobalneSpremenljivke.jeSprosceno=true;
@@ -174,9 +171,8 @@ public class GumbLevo : MonoBehaviour {
 				if( Input.GetTouch(i).phase == TouchPhase.Ended){
 				if(collider.Raycast(ray, out hit, 100f)){
 						
-						Texture2D teksturaToUse = teksturaRelease;
-						if(renderer.material.mainTexture != teksturaToUse){
-							renderer.material.mainTexture = teksturaToUse;
+						if(renderer.material.mainTexture != teksturaRelease){
+							renderer.material.mainTexture = teksturaRelease;
 						}
 						
 						kGlobalneSpremenljivke.jeSprosceno=true;

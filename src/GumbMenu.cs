@@ -28,7 +28,6 @@ public class GumbMenu : MonoBehaviour {
 	void Update () {
 		//ios
 		
-		Texture2D teksturaToUse = null;
 	int steviloPressov = Input.touchCount;
 			for(int i=0; i<steviloPressov; i++){
 			

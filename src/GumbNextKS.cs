@@ -12,7 +12,6 @@ public class GumbNextKS : MonoBehaviour {
 	}
 
 	public virtual void  Update () {
-		Texture2D teksturaToUse = null;
 		int steviloPressov = Input.touchCount;
 		for (int i = 0; i < steviloPressov; i++) {
 			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);

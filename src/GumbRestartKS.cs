@@ -9,7 +9,6 @@ public class GumbRestartKS : MonoBehaviour
     public virtual void Awake()
     {}
     public virtual void  Update (){
-		Texture2D obj_texture = null;
 		int tc = Input.touchCount;
 		for( int i = 0;  i < tc;  i++ )
 		{

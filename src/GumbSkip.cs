@@ -21,7 +21,6 @@ public class GumbSkip : MonoBehaviour
     public virtual void  Awake (){}
     public virtual void  Update ()
     {
-        Texture2D obj_texture = null;
         int tc = Input.touchCount;
         for( int i = 0;  i < tc;  i++ )
         {

@@ -70,7 +70,6 @@ public class Razmerja : MonoBehaviour {
 		
 		float spremenljivka= 100f;
 		float razlika;
-		float vrni=0;
 		int indeks=0;
 		int vrniIndeks=0;
 		
@@ -81,7 +80,6 @@ public class Razmerja : MonoBehaviour {
 			
 			if(razlika < spremenljivka){
 				spremenljivka=razlika;
-				vrni = cifra;
 				vrniIndeks = indeks;
 			}
 			indeks++;
@@ -121,32 +119,31 @@ public class Razmerja : MonoBehaviour {
 	
 	//prilagodi
 	
-	int t = indeks;
 	
 	
 	// These sizes are hand-tuned per shape. An index past 7 leaves the camera unchanged.
-	if(t == 0){
+	if(indeks == 0){
 		kKameraSpodnja.camera.orthographicSize = 540;
 	}
-	else if(t == 1){
+	else if(indeks == 1){
 		kKameraSpodnja.camera.orthographicSize = 580.5f;
 	}
-	else if(t == 2){
+	else if(indeks == 2){
 		kKameraSpodnja.camera.orthographicSize = 554.4f;
 	}
-	else if(t == 3){
+	else if(indeks == 3){
 		kKameraSpodnja.camera.orthographicSize = 480;
 	}
-	else if(t == 4){
+	else if(indeks == 4){
 		kKameraSpodnja.camera.orthographicSize = 516;
 	}
-	else if(t == 5){
+	else if(indeks == 5){
 		kKameraSpodnja.camera.orthographicSize = 580;
 	}
-	else if(t == 6){
+	else if(indeks == 6){
 		kKameraSpodnja.camera.orthographicSize = 579;
 	}
-	else if(t == 7){
+	else if(indeks == 7){
 		kKameraSpodnja.camera.orthographicSize = 420;
 	}
 	else{}
@@ -176,46 +173,45 @@ public class Razmerja : MonoBehaviour {
 	
 		int indeks = Najblizji(aspect, razmerja);
 
-		int t = indeks;
 		
 	
 		// Only y of the lower camera moves. x and z are kept as they are.
-		if(t == 0){
+		if(indeks == 0){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 20, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 540;
 			kMainKamera.camera.orthographicSize = 343;
 		}
-		else if(t == 1){
+		else if(indeks == 1){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 33.5f, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 580.5f;
 			kMainKamera.camera.orthographicSize = 360.685f;
 		}
-		else if(t == 2){
+		else if(indeks == 2){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 24.8f, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 554.4f;
 			kMainKamera.camera.orthographicSize = 349.288f;
 		}
-		else if(t == 3){
+		else if(indeks == 3){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 0, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 480;
 			kMainKamera.camera.orthographicSize = 316.8f;
 		}
-		else if(t == 4){
+		else if(indeks == 4){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 12, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 516;
 			kMainKamera.camera.orthographicSize = 332.52f;
 		}
-		else if(t == 5){
+		else if(indeks == 5){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 33.3333f, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 580;
 			kMainKamera.camera.orthographicSize = 360.4667f;
 		}
-		else if(t == 6){
+		else if(indeks == 6){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, 33, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 579;
 			kMainKamera.camera.orthographicSize = 360.03f;
 		}
-		else if(t == 7){
+		else if(indeks == 7){
 			kKameraSpodnja.camera.transform.position = new Vector3(kKameraSpodnja.camera.transform.position.x, -20, kKameraSpodnja.camera.transform.position.z);
 			kKameraSpodnja.camera.orthographicSize = 420;
 			kMainKamera.camera.orthographicSize = 290.6f;

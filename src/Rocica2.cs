@@ -11,8 +11,7 @@ public class Rocica2 : MonoBehaviour
 
     public virtual void Start ()
     {
-        var gameObject = GameObject.Find("GlobalneSpremenljivke");
-        _kGlobalneSpremenljivke = (GlobalneSpremenljivke) gameObject.GetComponent("GlobalneSpremenljivke");
+        _kGlobalneSpremenljivke = (GlobalneSpremenljivke) GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke");
         _kAudio = (AudioKontroler) GameObject.Find("AudioKontroler").GetComponent("AudioKontroler");
     }
 

@@ -22,17 +22,15 @@ public class ZvokSwitch : MonoBehaviour
 
 	public virtual void Start()
 	{
-		ZvokSwitch zvokSwitch = this;
 		kBaza = (Baza)GameObject.Find("Baza").GetComponent("Baza");
 		kAudio = (AudioKontroler)GameObject.Find("AudioKontroler").GetComponent("AudioKontroler");
 		// The tile and the AudioKontroler block are set from the saved pref before any press can
 		// toggle them.
-		zvokSwitch.NastaviPravilniTileZvocnika();
+		NastaviPravilniTileZvocnika();
 	}
 
 	public virtual void Update()
 	{
-		ZvokSwitch zvokSwitch = this;
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
 		RaycastHit hit;
 		if (Input.touchCount > 0)
@@ -51,7 +49,7 @@ public class ZvokSwitch : MonoBehaviour
 			if (upDown)
 			{
 				upDown = false;
-				zvokSwitch.preklopiZvocnik();
+				preklopiZvocnik();
 			}
 		}
 		// Keyboard shortcuts: d loads scene 1, and p toggles sound without a touch press.
@@ -61,7 +59,7 @@ public class ZvokSwitch : MonoBehaviour
 		}
 		if (Input.GetKeyDown("p"))
 		{
-			zvokSwitch.preklopiZvocnik();
+			preklopiZvocnik();
 		}
 	}
 
