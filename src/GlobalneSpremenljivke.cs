@@ -292,8 +292,8 @@ public class GlobalneSpremenljivke : MonoBehaviour {
 		tempVektor = GameObject.Find("Noge").transform.localScale;
 		tempVektor.x = .85f;
 		GameObject.Find("Noge").transform.localScale = tempVektor;
-		BoxCollider cgh = GameObject.Find("Noge").GetComponent(typeof (BoxCollider)) as BoxCollider;
-		cgh.size = new Vector3(1.01f, 1f, 3.0f);
+		BoxCollider colliderNoge = GameObject.Find("Noge").GetComponent(typeof (BoxCollider)) as BoxCollider;
+		colliderNoge.size = new Vector3(1.01f, 1f, 3.0f);
 	 
 
 

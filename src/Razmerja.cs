@@ -45,16 +45,16 @@ public class Razmerja : MonoBehaviour {
 	/// </summary>
 	private float IzracunajRazmerje(){
 		
-		int idle;
-		int odvisen;
+		int sirina;
+		int visina;
 		
-		idle = Screen.currentResolution.width;
-		odvisen = Screen.currentResolution.height;
+		sirina = Screen.currentResolution.width;
+		visina = Screen.currentResolution.height;
 		
 	
 		//tukaj ima pomembno vlogo tip spremenljivke, saj vrne vrednost mokre in produce random rezultate sicer
 		
-		float razmerje = odvisen*1.0f/(idle*1.0f);
+		float razmerje = visina*1.0f/(sirina*1.0f);
 		print("" + razmerje);
 		
 		return razmerje;
@@ -68,7 +68,7 @@ public class Razmerja : MonoBehaviour {
 	/// </summary>
 	private int Najblizji(float iskano, float[] polje){
 		
-		float spremenljivka= 100f;
+		float najmanjsaRazlika= 100f;
 		float razlika;
 		int indeks=0;
 		int vrniIndeks=0;
@@ -78,8 +78,8 @@ public class Razmerja : MonoBehaviour {
 			
 			razlika = Mathf.Abs(cifra-iskano);
 			
-			if(razlika < spremenljivka){
-				spremenljivka=razlika;
+			if(razlika < najmanjsaRazlika){
+				najmanjsaRazlika=razlika;
 				vrniIndeks = indeks;
 			}
 			indeks++;
@@ -229,14 +229,11 @@ public class Razmerja : MonoBehaviour {
 	private void preracunajVogale(){
 		
 		
-        // Screen y 0 is the bottom edge, so zgoraj actually holds the bottom point, and the
-        // assignments below swap them back.
-        var zgoraj = kKameraSpodnja.camera.ScreenToWorldPoint(new Vector3(0, 0, kKameraSpodnja.camera.nearClipPlane));	//izračun oglišč na ekranu vedno z novotvorjeno kamerko!
-        var spodaj = kKameraSpodnja.camera.ScreenToWorldPoint(new Vector3(0, Screen.height, kKameraSpodnja.camera.nearClipPlane));
+        var spodaj = kKameraSpodnja.camera.ScreenToWorldPoint(new Vector3(0, 0, kKameraSpodnja.camera.nearClipPlane));	//izračun oglišč na ekranu vedno z novotvorjeno kamerko!
+        var zgoraj = kKameraSpodnja.camera.ScreenToWorldPoint(new Vector3(0, Screen.height, kKameraSpodnja.camera.nearClipPlane));
 		
-		// kooZgoraj gets the point at Screen.height, which is the top edge.
-		kooZgoraj = spodaj.y;
-		kooSpodaj = zgoraj.y;
+		kooZgoraj = zgoraj.y;
+		kooSpodaj = spodaj.y;
 		
 		
 	}

@@ -6,13 +6,13 @@ public class vstaviLudekaStikalo : MonoBehaviour {
 	GlobalneSpremenljivke kGlobalneSpremenljivke;
 	NogePodaljsek kNogePodaljsek;
 	GameObject kGlava;
-	GameObject kNogeNoge;
+	GameObject kNoge;
 	
 	public virtual void Start () {
 		kGlobalneSpremenljivke = (GlobalneSpremenljivke)(GameObject.Find("GlobalneSpremenljivke").GetComponent("GlobalneSpremenljivke"));
 		kNogePodaljsek = (NogePodaljsek)(GameObject.Find("NogePodaljsek").GetComponent("NogePodaljsek"));
 		kGlava = GameObject.Find("Glava");
-		kNogeNoge = GameObject.Find("Noge");
+		kNoge = GameObject.Find("Noge");
 	}
 	
 	public virtual void Update () {
@@ -32,7 +32,7 @@ public class vstaviLudekaStikalo : MonoBehaviour {
 			if( (kGlobalneSpremenljivke.stanje == 1)  ||(kGlobalneSpremenljivke.stanje == 3) ){
 				if(kGlobalneSpremenljivke.pritisnjenGor == false){
 					
-					kNogeNoge.rigidbody.velocity = new Vector3(kNogeNoge.rigidbody.velocity.x,0,kNogeNoge.rigidbody.velocity.z);
+					kNoge.rigidbody.velocity = new Vector3(kNoge.rigidbody.velocity.x,0,kNoge.rigidbody.velocity.z);
 					kGlava.rigidbody.velocity = new Vector3(kGlava.rigidbody.velocity.x,0,kGlava.rigidbody.velocity.z);
 					return;
 				}
@@ -44,7 +44,7 @@ public class vstaviLudekaStikalo : MonoBehaviour {
 			if( (kGlobalneSpremenljivke.stanje == 2)  ||(kGlobalneSpremenljivke.stanje == 4) ){
 			
 				if(kGlobalneSpremenljivke.pritisnjenGor == false){
-				kNogeNoge.rigidbody.velocity = new Vector3(0,kNogeNoge.rigidbody.velocity.y,kNogeNoge.rigidbody.velocity.z);
+				kNoge.rigidbody.velocity = new Vector3(0,kNoge.rigidbody.velocity.y,kNoge.rigidbody.velocity.z);
 				kGlava.rigidbody.velocity = new Vector3(0,kGlava.rigidbody.velocity.y,kGlava.rigidbody.velocity.z);
 				
 				}
