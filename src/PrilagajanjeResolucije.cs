@@ -23,8 +23,7 @@ public class PrilagajanjeResolucije : MonoBehaviour
     {
         // The flag is cleared at once, so the next load pauses again unless the menu sets it.
         PlayerPrefs.SetInt("PrihajamIzMenija", 0);
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen from dimming.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         SCREEN_WIDTH = Screen.width;
         SCREEN_HEIGHT = Screen.height;
         int x = SCREEN_WIDTH;
