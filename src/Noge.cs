@@ -163,8 +163,8 @@ public class Noge : MonoBehaviour
             mainTextureOffset8.y = _t8;
             renderer.material.mainTextureOffset = mainTextureOffset8;
         }
-        // Reaching 1 (or 0 from the initial value) jumps back to 8. Frame _t8 is then shown on the
-        // next call's 7 → no, 8 is set without showing a frame.
+        // Reaching 1 (or 0 from the initial value) jumps back to 8 without showing _t8, so the next
+        // call shows _t7.
         if (_stevec <= 1) _stevec = 8;
     }
 
